@@ -687,8 +687,9 @@ namespace ELBEREX.EMRHisCustom
                   
                 string strSql = "";
 
-                // m_blExist is set by the last focused-row change. It decides between updating the
-                // entry for this order serial number and inserting a new one.
+                // m_blExist is set by the last focused-row change and by a successful insert. It
+                // decides between updating the entry for this order serial number and inserting a
+                // new one.
                 if (m_blExist)
                 {
                     strSql = "update OPERATION_SCHEDULE set DIAG_BEFORE_OPERATION='" + SqlText(txtDIAG_BEFORE_OPERATION.Text) +
@@ -781,6 +782,7 @@ namespace ELBEREX.EMRHisCustom
                     int irows = DALUseSpecial.ExecuteSql(strSql, m_strDBConnet);
                     if (irows > 0)
                     {
+                        m_blExist = true;
                         MessageBox.Show("保存新手术申请成功!");
                     }
                     else

@@ -1,0 +1,10 @@
+-- Stand-in for the HIS web service: its own tables, in the HIS database stand-in.
+CREATE TABLE his_orders (
+  PATIENT_ID VARCHAR2(10),
+  VISIT_ID NUMBER(4),
+  ORDER_SN VARCHAR2(20) PRIMARY KEY,
+  ORDER_CLASS VARCHAR2(1),
+  ORDER_TEXT VARCHAR2(100),
+  ORDER_CODE VARCHAR2(20),
+  START_DATE_TIME DATE
+);

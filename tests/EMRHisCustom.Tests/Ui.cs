@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EMRHisCustom.Tests
+{
+    /// <summary>
+    /// Answers the message boxes and dialogs that open while it lives, in order, as a user would;
+    /// a box with no answer left gets OK. The texts of the message boxes are kept.
+    /// </summary>
+    public sealed class Answers : IDisposable
+    {
+        private readonly Queue<Action<Form>> answers;
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        public readonly List<string> Messages = new List<string>();
+
+        public Answers(params Action<Form>[] answers)
+        {
+            this.answers = new Queue<Action<Form>>(answers);
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (!form.Modal || !form.Visible || !seen.Add(form)) continue;
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text != null) Messages.Add((string)text.GetValue(form));
+                (answers.Count > 0 ? answers.Dequeue() : Press("OK"))(form);
+            }
+        }
+
+        /// <summary>Presses the button with this text.</summary>
+        public static Action<Form> Press(string button)
+        {
+            return form => Ui.All<Button>(form).First(b => b.Text == button).PerformClick();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    public static class Ui
+    {
+        /// <summary>Lets the window's events run for a while.</summary>
+        public static void Pump(int milliseconds = 100)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (DateTime.Now < until);
+        }
+
+        /// <summary>A designer field of a form or control (its controls, views and columns).</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public static IEnumerable<T> All<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T) yield return (T)child;
+                foreach (T inner in All<T>(child)) yield return inner;
+            }
+        }
+
+        /// <summary>A key pressed in a control, as the control receives it.</summary>
+        public static void Key(Control control, Keys key)
+        {
+            control.Focus();
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+            Pump(20);
+        }
+
+        public static void KeyChar(Control control, char keyChar)
+        {
+            control.Focus();
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyPressEventArgs(keyChar) });
+            Pump(20);
+        }
+
+        public static void Click(Control button)
+        {
+            ((Button)button).PerformClick();
+            Pump(20);
+        }
+    }
+}
