@@ -12,3 +12,40 @@ namespace DevExpress.XtraEditors
     {
     }
 }
+
+namespace DevExpress.XtraEditors
+{
+    public class XtraForm : Form
+    {
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum StyleIndeterminate { Unchecked }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : System.ComponentModel.Component, System.ComponentModel.ISupportInitialize
+    {
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public DevExpress.XtraEditors.Controls.StyleIndeterminate NullStyle { get; set; }
+        public object ValueChecked { get; set; } = true;
+        public object ValueUnchecked { get; set; } = false;
+
+        /// <summary>Whether a cell value counts as ValueChecked (compared as that value's type).</summary>
+        internal bool IsChecked(object value)
+        {
+            return value != null && value != System.DBNull.Value
+                && Equals(System.Convert.ChangeType(value, ValueChecked.GetType()), ValueChecked);
+        }
+    }
+}

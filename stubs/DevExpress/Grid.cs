@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -32,6 +33,7 @@ namespace DevExpress.XtraGrid
 
         public NamedPart EmbeddedNavigator { get; } = new NamedPart();
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
+        public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
 
         public BaseView MainView
         {
@@ -69,6 +71,10 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get; set; } = 75;
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsFilter OptionsFilter { get; } = new OptionsFilter();
+        public RepositoryItem ColumnEdit { get; set; }
+
+        /// <summary>Editable by the user: AllowEdit and not ReadOnly.</summary>
+        internal bool Editable { get { return OptionsColumn.AllowEdit && !OptionsColumn.ReadOnly; } }
 
         public bool Visible
         {
@@ -78,17 +84,42 @@ namespace DevExpress.XtraGrid.Columns
 
         internal DataGridViewColumn CreateShownColumn()
         {
-            DataGridViewColumn col = new DataGridViewTextBoxColumn();
+            DataGridViewColumn col;
+            if (ColumnEdit is RepositoryItemCheckEdit)
+                col = new CheckColumn((RepositoryItemCheckEdit)ColumnEdit);
+            else
+                col = new DataGridViewTextBoxColumn();
             col.Name = Name;
             col.DataPropertyName = FieldName;
             col.HeaderText = Caption;
             col.Width = Width;
             col.Visible = visible;
-            col.ReadOnly = !OptionsColumn.AllowEdit || OptionsColumn.ReadOnly;
+            // Check cells are toggled by the view itself (GridView.Grid_CellClick).
+            col.ReadOnly = !Editable || ColumnEdit is RepositoryItemCheckEdit;
             if (OptionsColumn.AllowSort == DefaultBoolean.False)
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
             GridColumnShown = col;
             return col;
+        }
+    }
+
+    /// <summary>A check box column whose cells show whether the row's value counts as ValueChecked.</summary>
+    internal class CheckColumn : DataGridViewCheckBoxColumn
+    {
+        internal readonly RepositoryItemCheckEdit Check;
+
+        public CheckColumn(RepositoryItemCheckEdit check) : base()
+        {
+            Check = check;
+            CellTemplate = new CheckCell();
+        }
+    }
+
+    internal class CheckCell : DataGridViewCheckBoxCell
+    {
+        protected override object GetValue(int rowIndex)
+        {
+            return ((CheckColumn)OwningColumn).Check.IsChecked(base.GetValue(rowIndex));
         }
     }
 
@@ -165,6 +196,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 base.GridControl = value;
                 value.Grid.CurrentCellChanged += Grid_CurrentCellChanged;
                 value.Grid.DataBindingComplete += Grid_DataBindingComplete;
+                value.Grid.CellClick += Grid_CellClick;
             }
         }
 
@@ -230,6 +262,27 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (binding || Grid.CurrentCell == null) return;
             FocusRow(Grid.CurrentCell.RowIndex, false);
+        }
+
+        private GridColumn ColumnOf(int columnIndex)
+        {
+            return columnIndex < 0 ? null : Columns.Find(c => c.GridColumnShown == Grid.Columns[columnIndex]);
+        }
+
+        /// <summary>
+        /// A click on an editable check cell ticks or unticks it: ValueChecked or ValueUnchecked is
+        /// written through the row's view, which keeps the row in edit as a bound grid does.
+        /// </summary>
+        private void Grid_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            GridColumn col = ColumnOf(e.ColumnIndex);
+            RepositoryItemCheckEdit check = col?.ColumnEdit as RepositoryItemCheckEdit;
+            if (check == null || !col.Editable || !IsDataRow(e.RowIndex)) return;
+            DataRowView row = (DataRowView)Grid.Rows[e.RowIndex].DataBoundItem;
+            object value = check.IsChecked(row[col.FieldName]) ? check.ValueUnchecked : check.ValueChecked;
+            row.BeginEdit();
+            row[col.FieldName] = value;
+            Grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
         }
 
         private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)

@@ -23,3 +23,32 @@ INSERT INTO emrcpoe_dict_detail VALUES ('ANESTHESIAMETHOD', '2', '硬膜外麻�
 
 INSERT INTO his_orders VALUES ('P000001', 1, '2026120001', 'F', '阑尾切除术', 'F001', TO_DATE('2026-12-02 08:00:00', 'YYYY-MM-DD HH24:MI:SS'));
 INSERT INTO his_orders VALUES ('P000001', 1, '2026120002', 'F', '腹腔镜探查术', 'F002', TO_DATE('2026-12-02 08:10:00', 'YYYY-MM-DD HH24:MI:SS'));
+
+INSERT INTO dept_dict VALUES ('0201', '检验科', 'JYK', 3);
+INSERT INTO dept_dict VALUES ('0301', '放射科', 'FSK', 4);
+INSERT INTO dept_dict VALUES ('0302', '超声科', 'CSK', 5);
+
+INSERT INTO emrcpoe_dict_detail VALUES ('BODYPART', '01', '胸部', 'XB', 1);
+INSERT INTO emrcpoe_dict_detail VALUES ('BODYPART', '02', '头部', 'TB', 2);
+INSERT INTO emrcpoe_dict_detail VALUES ('BODYPART', '03', '腹部', 'FB', 3);
+
+INSERT INTO lab_sheet_master VALUES ('L01', NULL, '血液检查', 'XYJC');
+INSERT INTO lab_sheet_master VALUES ('L0101', 'L01', '血常规', 'XCG');
+INSERT INTO lab_sheet_master VALUES ('L02', NULL, '生化检查', 'SHJC');
+INSERT INTO lab_sheet_master VALUES ('L0201', 'L02', '肝功能', 'GGN');
+INSERT INTO lab_sheet_items VALUES ('L0101', 'JY001', '血常规五分类', 'XCGWFL', '0201', '静脉血', '01', 'V1', 'Y001', '0');
+INSERT INTO lab_sheet_items VALUES ('L0101', 'JY002', '网织红细胞计数', 'WZHXB', '0201', '静脉血', '01', 'V1', 'Y002', '0');
+INSERT INTO lab_sheet_items VALUES ('L0201', 'JY003', '丙氨酸氨基转移酶', 'BAS', '0201', '血清', '02', 'V2', 'Y003', '0');
+
+INSERT INTO exam_class_dict VALUES ('FS', '普通放射', 'PTFS');
+INSERT INTO exam_class_dict VALUES ('CT', 'CT', 'CT');
+INSERT INTO exam_class_dict VALUES ('CS', '超声多普勒', 'CSDPL');
+INSERT INTO exam_item_dict VALUES ('FS', 'FS01', 'FS001', '胸部正位片', 'XBZWP', '0301', 'E001');
+INSERT INTO exam_item_dict VALUES ('CT', 'CT01', 'CT001', '头颅CT平扫', 'TLCTPS', '0301', 'E002');
+INSERT INTO exam_item_dict VALUES ('CS', 'CS01', 'CS001', '腹部彩超', 'FBCC', '0302', 'E003');
+
+INSERT INTO menu_dict VALUES (1, '术前常规', '手术前检查', 'SQCG', '0101', 'D001');
+INSERT INTO menu_detail VALUES (1, 'JY001', 'L01', '检验', '血常规五分类', '血液检查', NULL, '');
+INSERT INTO menu_detail VALUES (1, 'FS001', 'FS', '检查', '胸部正位片', '普通放射', NULL, '胸部');
+INSERT INTO menu_dict VALUES (2, '肝功能套餐', '全院通用', 'GGNTC', '*', 'D001');
+INSERT INTO menu_detail VALUES (2, 'JY003', 'L02', '检验', '丙氨酸氨基转移酶', '生化检查', NULL, '');

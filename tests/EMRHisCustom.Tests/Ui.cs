@@ -12,27 +12,36 @@ namespace EMRHisCustom.Tests
 {
     /// <summary>
     /// Answers the message boxes and dialogs that open while it lives, in order, as a user would;
-    /// a box with no answer left gets OK. The texts of the message boxes are kept.
+    /// a box with no answer left gets OK. The texts of the message boxes are kept. Only the
+    /// innermost one answers, and not the forms open before it; on disposal it closes what it
+    /// answered and is still open.
     /// </summary>
     public sealed class Answers : IDisposable
     {
+        private static Answers current;
+        private readonly Answers outer;
         private readonly Queue<Action<Form>> answers;
-        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly List<Form> seen = new List<Form>();
+        private readonly List<Form> before = Application.OpenForms.Cast<Form>().ToList();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
 
         public Answers(params Action<Form>[] answers)
         {
             this.answers = new Queue<Action<Form>>(answers);
+            outer = current;
+            current = this;
             timer.Tick += Tick;
             timer.Start();
         }
 
         private void Tick(object sender, EventArgs e)
         {
+            if (current != this) return;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!form.Modal || !form.Visible || !seen.Add(form)) continue;
+                if (!form.Modal || !form.Visible || seen.Contains(form) || before.Contains(form) || !Ui.All<Button>(form).Any()) continue;
+                seen.Add(form);
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null) Messages.Add((string)text.GetValue(form));
                 (answers.Count > 0 ? answers.Dequeue() : Press("OK"))(form);
@@ -48,6 +57,9 @@ namespace EMRHisCustom.Tests
         public void Dispose()
         {
             timer.Dispose();
+            current = outer;
+            foreach (Form form in seen)
+                if (!form.IsDisposed) form.Dispose();
         }
     }
 
