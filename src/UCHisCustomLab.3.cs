@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ELBEREX.EmrSysDAL;
 using ELBEREX.EmrSysCom;
-using ELBEREX.EmrSysUserCtl;
 
 namespace ELBEREX.EMRHisCustom
 {
@@ -72,9 +70,9 @@ namespace ELBEREX.EMRHisCustom
                 dr1["ITEM_NO"] = dr["ITEM_NO"];
                 m_dtDeletedLabApply.Rows.Add(dr1);
             }
-            // The grid row handle is used as the table index. This holds only while the grid shows
-            // rows in table order.
-            m_dtLabApply.Rows.RemoveAt(i);
+            // The focused row itself is removed, as the grid may show a filtered view whose row
+            // handles are not table indexes.
+            m_dtLabApply.Rows.Remove(dr);
             // If the last row was removed, select the new last row. Selecting index -1 on an empty
             // table selects nothing.
             if (i >= m_dtLabApply.Rows.Count )

@@ -18,6 +18,26 @@ namespace DevExpress.XtraEditors
     public class XtraForm : Form
     {
     }
+
+    public class BaseEdit : TextBox
+    {
+        internal void RaiseKeyDown(KeyEventArgs e)
+        {
+            OnKeyDown(e);
+        }
+    }
+
+    public class TextEdit : BaseEdit
+    {
+    }
+
+    public class PanelControl : Panel
+    {
+    }
+
+    public class LabelControl : Label
+    {
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls
@@ -33,6 +53,25 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class RepositoryItemLookUpEdit : RepositoryItem
+    {
+        public object DataSource { get; set; }
+        public string DisplayMember { get; set; }
+        public string ValueMember { get; set; }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItem
+    {
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItem
+    {
+    }
+
+    public class RepositoryItemComboBox : RepositoryItem
+    {
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -28,6 +29,8 @@ namespace DevExpress.XtraGrid
             Grid.AllowUserToDeleteRows = false;
             Grid.MultiSelect = false;
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Grid.KeyDown += (sender, e) => OnKeyDown(e);
+            Grid.DataError += (sender, e) => e.ThrowException = false;
             Controls.Add(Grid);
         }
 
@@ -85,8 +88,11 @@ namespace DevExpress.XtraGrid.Columns
         internal DataGridViewColumn CreateShownColumn()
         {
             DataGridViewColumn col;
+            RepositoryItemLookUpEdit lookUp = ColumnEdit as RepositoryItemLookUpEdit;
             if (ColumnEdit is RepositoryItemCheckEdit)
                 col = new CheckColumn((RepositoryItemCheckEdit)ColumnEdit);
+            else if (lookUp != null)
+                col = new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember, ValueMember = lookUp.ValueMember };
             else
                 col = new DataGridViewTextBoxColumn();
             col.Name = Name;
@@ -172,6 +178,43 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class AppearanceObject
+    {
+        public System.Drawing.Color ForeColor { get; set; }
+        public System.Drawing.Color BackColor { get; set; }
+    }
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(int rowHandle, GridColumn column)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+        }
+
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -179,11 +222,24 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : BaseView
     {
         private int focusedRowHandle = GridControl.InvalidRowHandle;
+        private GridColumn focusedColumn;
+        private DataRow focusedDataRow;
         private bool binding;
+        private IBindingList boundList;
 
         public GridColumnCollection Columns { get; } = new GridColumnCollection();
         public OptionsView OptionsView { get; } = new OptionsView();
         public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event KeyEventHandler KeyDown;
+        public event EventHandler DoubleClick;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+
+        /// <summary>The editor of the cell being edited: it raises KeyDown for the keys typed in the cell.</summary>
+        public BaseEdit ActiveEditor { get; private set; }
 
         private DataGridView Grid { get { return GridControl.Grid; } }
 
@@ -195,8 +251,14 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (base.GridControl == value) return;
                 base.GridControl = value;
                 value.Grid.CurrentCellChanged += Grid_CurrentCellChanged;
-                value.Grid.DataBindingComplete += Grid_DataBindingComplete;
                 value.Grid.CellClick += Grid_CellClick;
+                value.Grid.KeyDown += (sender, e) => KeyDown?.Invoke(this, e);
+                value.Grid.DoubleClick += (sender, e) => DoubleClick?.Invoke(this, e);
+                value.Grid.CellBeginEdit += Grid_CellBeginEdit;
+                value.Grid.EditingControlShowing += Grid_EditingControlShowing;
+                value.Grid.CellEndEdit += Grid_CellEndEdit;
+                value.Grid.CellValueChanged += Grid_CellValueChanged;
+                value.Grid.CellFormatting += Grid_CellFormatting;
             }
         }
 
@@ -210,10 +272,46 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { FocusRow(value >= RowCount ? RowCount - 1 : value, false); }
         }
 
+        public GridColumn FocusedColumn
+        {
+            get { return Grid.CurrentCell == null ? focusedColumn : ColumnOf(Grid.CurrentCell.ColumnIndex); }
+            set
+            {
+                focusedColumn = value;
+                if (IsDataRow(focusedRowHandle) && value.GridColumnShown != null && value.GridColumnShown.Visible)
+                {
+                    binding = true;
+                    try { Grid.CurrentCell = Grid.Rows[focusedRowHandle].Cells[value.GridColumnShown.Index]; }
+                    finally { binding = false; }
+                }
+            }
+        }
+
+        public void Focus()
+        {
+            Grid.Focus();
+        }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (IsDataRow(rowHandle)) Grid.Rows[rowHandle].Selected = true;
+        }
+
+        public void MakeRowVisible(int rowHandle, bool invalidate)
+        {
+            if (IsDataRow(rowHandle)) Grid.FirstDisplayedScrollingRowIndex = rowHandle;
+        }
+
+        public bool IsCellSelected(int rowHandle, GridColumn column)
+        {
+            return IsDataRow(rowHandle) && Grid.Rows[rowHandle].Selected;
+        }
+
         public DataRow GetDataRow(int rowHandle)
         {
             if (!IsDataRow(rowHandle)) return null;
-            return (Grid.Rows[rowHandle].DataBoundItem as DataRowView)?.Row;
+            DataRow row = (Grid.Rows[rowHandle].DataBoundItem as DataRowView)?.Row;
+            return row == null || row.RowState == DataRowState.Detached ? null : row;
         }
 
         internal void Bind(object dataSource)
@@ -227,6 +325,9 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (col.VisibleIndex >= 0 && col.VisibleIndex < Grid.Columns.Count)
                         col.GridColumnShown.DisplayIndex = col.VisibleIndex;
             }
+            if (boundList != null) boundList.ListChanged -= BoundList_ListChanged;
+            boundList = (dataSource is IListSource ? ((IListSource)dataSource).GetList() : dataSource) as IBindingList;
+            if (boundList != null) boundList.ListChanged += BoundList_ListChanged;
             binding = true;
             try { Grid.DataSource = dataSource; }
             finally { binding = false; }
@@ -254,13 +355,16 @@ namespace DevExpress.XtraGrid.Views.Grid
                     finally { binding = false; }
                 }
             }
-            if (prev != rowHandle || raiseAlways)
+            DataRow row = GetDataRow(rowHandle);
+            bool changed = prev != rowHandle || row != focusedDataRow;
+            focusedDataRow = row;
+            if (changed || raiseAlways)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, rowHandle));
         }
 
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
-            if (binding || Grid.CurrentCell == null) return;
+            if (binding || Grid.CurrentCell == null || GetDataRow(Grid.CurrentCell.RowIndex) == null) return;
             FocusRow(Grid.CurrentCell.RowIndex, false);
         }
 
@@ -283,12 +387,84 @@ namespace DevExpress.XtraGrid.Views.Grid
             row.BeginEdit();
             row[col.FieldName] = value;
             Grid.InvalidateCell(e.ColumnIndex, e.RowIndex);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, value));
         }
 
-        private void Grid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
-            if (!binding && !IsDataRow(focusedRowHandle))
-                FocusRow(RowCount > 0 ? 0 : GridControl.InvalidRowHandle, false);
+            CancelEventArgs args = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, args);
+            e.Cancel = args.Cancel;
+        }
+
+        private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            BaseEdit editor = new BaseEdit();
+            KeyEventHandler forward = (s, k) => editor.RaiseKeyDown(k);
+            e.Control.KeyDown += forward;
+            editor.Disposed += (s, d) => e.Control.KeyDown -= forward;
+            ActiveEditor = editor;
+            ShownEditor?.Invoke(this, EventArgs.Empty);
+        }
+
+        private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            if (ActiveEditor == null) return;
+            HiddenEditor?.Invoke(this, EventArgs.Empty);
+            ActiveEditor.Dispose();
+            ActiveEditor = null;
+        }
+
+        private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            GridColumn col = ColumnOf(e.ColumnIndex);
+            if (col == null || col.ColumnEdit is RepositoryItemCheckEdit || !IsDataRow(e.RowIndex)) return;
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, col, GetDataRow(e.RowIndex)[col.FieldName]));
+        }
+
+        /// <summary>
+        /// A look-up cell shows the DisplayMember of its value's row; CustomDrawCell's appearance
+        /// is applied to the cell as it is painted.
+        /// </summary>
+        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            GridColumn col = ColumnOf(e.ColumnIndex);
+            RepositoryItemLookUpEdit lookUp = col?.ColumnEdit as RepositoryItemLookUpEdit;
+            DataTable list = lookUp?.DataSource as DataTable;
+            if (list != null && e.Value != null && e.Value != DBNull.Value)
+            {
+                DataRow[] found = list.Select(lookUp.ValueMember + "='" + e.Value.ToString().Replace("'", "''") + "'");
+                if (found.Length > 0)
+                {
+                    e.Value = found[0][lookUp.DisplayMember];
+                    e.FormattingApplied = true;
+                }
+            }
+            if (CustomDrawCell == null || col == null || !IsDataRow(e.RowIndex)) return;
+            RowCellCustomDrawEventArgs args = new RowCellCustomDrawEventArgs(e.RowIndex, col);
+            CustomDrawCell(this, args);
+            if (!args.Appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = args.Appearance.ForeColor;
+            if (!args.Appearance.BackColor.IsEmpty) e.CellStyle.BackColor = args.Appearance.BackColor;
+        }
+
+        private void BoundList_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (Grid.IsHandleCreated)
+                Grid.BeginInvoke((MethodInvoker)Refocus);
+            else
+                Refocus();
+        }
+
+        /// <summary>
+        /// After the list changed (rows added, removed or filtered) and the grid has shown it, the
+        /// focus is on the grid's current row, or the last row when the focused one is gone.
+        /// </summary>
+        private void Refocus()
+        {
+            if (binding || Grid.IsDisposed) return;
+            int rowHandle = Grid.CurrentCell != null ? Grid.CurrentCell.RowIndex : focusedRowHandle;
+            if (!IsDataRow(rowHandle)) rowHandle = RowCount > 0 ? RowCount - 1 : GridControl.InvalidRowHandle;
+            FocusRow(rowHandle, false);
         }
     }
 

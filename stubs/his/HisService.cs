@@ -59,6 +59,9 @@ static class HisService
                 sql = "select ORDER_SN,ORDER_TEXT,ORDER_CODE,DATE_FORMAT(START_DATE_TIME,'%Y-%m-%d %H:%i:%s') as START_DATE_TIME,CAST('' AS CHAR(4)) as STATUS"
                     + " from his_orders where PATIENT_ID=@p1 and VISIT_ID=@p2 and ORDER_CLASS='F' order by ORDER_SN";
                 break;
+            case "VIEW_EMR_JY_JC_PRICE_DETAIL":
+                sql = "select ITEM_NAME,CHARGE_PRICE,CHARGE_AMOUNT from his_price_detail where ORDER_CODE=@p1";
+                break;
             default:
                 throw new ArgumentException("unknown command " + request[0]);
         }

@@ -52,3 +52,25 @@ INSERT INTO menu_detail VALUES (1, 'JY001', 'L01', '检验', '血常规五分类
 INSERT INTO menu_detail VALUES (1, 'FS001', 'FS', '检查', '胸部正位片', '普通放射', NULL, '胸部');
 INSERT INTO menu_dict VALUES (2, '肝功能套餐', '全院通用', 'GGNTC', '*', 'D001');
 INSERT INTO menu_detail VALUES (2, 'JY003', 'L02', '检验', '丙氨酸氨基转移酶', '生化检查', NULL, '');
+
+INSERT INTO emrcpoe_dict_detail VALUES ('SAMPLE', '01', '静脉血', 'JMX', 1);
+INSERT INTO emrcpoe_dict_detail VALUES ('SAMPLE', '02', '血清', 'XQ', 2);
+INSERT INTO emrcpoe_dict_detail VALUES ('SAMPLE', '03', '尿液', 'NY', 3);
+
+INSERT INTO exam_subclass_dict VALUES ('FS01', '胸部平片', 'XBPP');
+INSERT INTO exam_subclass_dict VALUES ('CT01', '头颅CT', 'TLCT');
+INSERT INTO exam_subclass_dict VALUES ('CS01', '腹部超声', 'FBCS');
+
+INSERT INTO his_price_detail VALUES ('Y001', '血细胞分析', 20, 1);
+INSERT INTO his_price_detail VALUES ('Y001', '采血费', 3.5, 1);
+INSERT INTO his_price_detail VALUES ('Y002', '网织红细胞计数', 12, 1);
+INSERT INTO his_price_detail VALUES ('Y003', '丙氨酸氨基转移酶测定', 5, 1);
+INSERT INTO his_price_detail VALUES ('E001', '数字化摄影(DR)', 60, 1);
+INSERT INTO his_price_detail VALUES ('E001', '胶片', 15, 2);
+INSERT INTO his_price_detail VALUES ('E002', 'CT平扫', 180, 1);
+INSERT INTO his_price_detail VALUES ('E003', '彩色多普勒超声', 120, 1);
+
+INSERT INTO pat_master_index VALUES ('P000002', '李四', '女', TO_DATE('1985-09-20 00:00:00', 'YYYY-MM-DD HH24:MI:SS'), '100002',
+  '江苏苏州', '职工', '苏州市人民路2号', '215000', '0512-7654321', '320500198509200022');
+INSERT INTO pat_visit VALUES ('P000002', 1, TO_DATE('2026-11-01 10:00:00', 'YYYY-MM-DD HH24:MI:SS'), TO_DATE('2026-11-10 09:00:00', 'YYYY-MM-DD HH24:MI:SS'),
+  '0101', '0111', 6, 'D001', '自费', '腹股沟疝');

@@ -106,6 +106,13 @@ namespace EMRHisCustom.Tests
             Pump(20);
         }
 
+        /// <summary>Calls a control's own event method (OnDoubleClick, OnCellClick, ...), as the user's action does.</summary>
+        public static void Raise(object control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            Pump(20);
+        }
+
         public static void Click(Control button)
         {
             ((Button)button).PerformClick();
