@@ -147,7 +147,7 @@ namespace ELBEREX.EMRHisCustom
                         }
                     }
 
-                    //exam_item_code  exam_class_code exam_class item_class_name  exam_part
+                    //exam_item_code  exam_class_code exam_sub_class(item_name) exam_class(item_class_name)  exam_part
                     if (m_dtExamApply.Rows.Count > 0)
                     {
                         List<String> liItemCode = new List<string>();
@@ -174,7 +174,7 @@ namespace ELBEREX.EMRHisCustom
                                 {
                                     strSQL = "insert into menu_detail(menu_id,item_code,item_class,item_type,item_name,item_class_name,part) values("
                                         + menuID.ToString() + ",'" + EscapeSql(dr["exam_item_code"].ToString()) + "','" + EscapeSql(dr["exam_class_code"].ToString())
-                                        + "','检查','" + EscapeSql(dr["exam_class"].ToString()) + "','" + EscapeSql(dr["exam_sub_class"].ToString()) + "','" + EscapeSql(dr["exam_part"].ToString()) + "')";
+                                        + "','检查','" + EscapeSql(dr["exam_sub_class"].ToString()) + "','" + EscapeSql(dr["exam_class"].ToString()) + "','" + EscapeSql(dr["exam_part"].ToString()) + "')";
                                     DALUseSpecial.ExecuteSql(strSQL, m_strDBConnet);
                                     liItemCode.Add(dr["exam_sub_class"].ToString());
                                 }

@@ -1,6 +1,6 @@
 // Stand-in for the HIS web service. It answers the commands that EMRHisCustom posts
 // (form-encoded arguments, the first one the command) from its own tables in the HIS database
-// stand-in: POST /dataset answers a DataSet as XML with its schema.
+// stand-in: POST /dataset answers a DataSet as XML with its schema, POST /str a string.
 // Usage: mono HisService.exe URL CONNECTION_STRING
 using System;
 using System.Data;
@@ -29,7 +29,7 @@ static class HisService
                 string[] request = body.Split('&');
                 for (int i = 0; i < request.Length; i++)
                     request[i] = Uri.UnescapeDataString(request[i]);
-                answer = DataSetXml(request);
+                answer = context.Request.Url.AbsolutePath.EndsWith("dataset") ? DataSetXml(request) : Text(request);
             }
             catch (Exception ex)
             {
@@ -45,7 +45,7 @@ static class HisService
     static MySqlCommand Command(MySqlConnection conn, string sql, string[] request)
     {
         MySqlCommand cmd = new MySqlCommand(sql, conn);
-        for (int i = 1; i < request.Length; i++)
+        for (int i = 0; i < request.Length; i++)
             cmd.Parameters.AddWithValue("@p" + i, request[i]);
         return cmd;
     }
@@ -72,5 +72,41 @@ static class HisService
         StringWriter writer = new StringWriter();
         ds.WriteXml(writer, XmlWriteMode.WriteSchema);
         return writer.ToString();
+    }
+
+    /// <summary>
+    /// GETAPPLYHISORDERCODE records an order of a charged order code and answers its serial number
+    /// ("" for an unknown code); DELETEAPPLYHISORDERCODE cancels the patient's open order ("0", or
+    /// "1" when there is none); the message commands record the message.
+    /// </summary>
+    static string Text(string[] request)
+    {
+        using (MySqlConnection conn = new MySqlConnection(connectionString))
+        {
+            conn.Open();
+            switch (request[0])
+            {
+                case "GETAPPLYHISORDERCODE":
+                    if (Convert.ToInt32(Command(conn, "select count(*) from his_price_detail where ORDER_CODE=@p3", request).ExecuteScalar()) == 0)
+                        return "";
+                    string sn = "H" + Command(conn, "select his_order_sn.nextval from dual", request).ExecuteScalar();
+                    MySqlCommand insert = Command(conn, "insert into his_orders(PATIENT_ID,VISIT_ID,ORDER_SN,ORDER_CLASS,ORDER_CODE,START_DATE_TIME,ORDERING_PROVIDER,PERFORMED_BY,ORDER_STATUS)"
+                        + " values(@p1,@p2,@sn,'A',@p3,sysdate,@p4,@p7,'1')", request);
+                    insert.Parameters.AddWithValue("@sn", sn);
+                    insert.ExecuteNonQuery();
+                    return sn;
+                case "DELETEAPPLYHISORDERCODE":
+                    return Command(conn, "update his_orders set ORDER_STATUS='4' where PATIENT_ID=@p1 and VISIT_ID=@p2 and ORDER_SN=@p3 and ORDER_STATUS='1'", request)
+                        .ExecuteNonQuery() > 0 ? "0" : "1";
+                case "SENDAPPLYMSG":
+                case "SENDBCAPPLYMSG":
+                case "CANCELAPPLYMSG":
+                case "CANCELBCAPPLYMSG":
+                    Command(conn, "insert into his_messages values(@p0,@p1,sysdate)", request).ExecuteNonQuery();
+                    return "0";
+                default:
+                    throw new ArgumentException("unknown command " + request[0]);
+            }
+        }
     }
 }

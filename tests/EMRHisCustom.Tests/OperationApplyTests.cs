@@ -15,7 +15,7 @@ namespace EMRHisCustom.Tests
         private static string NewOrder(string patientId, string text, string code)
         {
             string sn = Data.NewId("S");
-            Data.Exec("insert into his_orders values(@p0,1,@p1,'F',@p2,@p3,@p4)", patientId, sn, text, code, new DateTime(2026, 12, 2, 8, 0, 0));
+            Data.Exec("insert into his_orders(PATIENT_ID,VISIT_ID,ORDER_SN,ORDER_CLASS,ORDER_TEXT,ORDER_CODE,START_DATE_TIME) values(@p0,1,@p1,'F',@p2,@p3,@p4)", patientId, sn, text, code, new DateTime(2026, 12, 2, 8, 0, 0));
             return sn;
         }
 
