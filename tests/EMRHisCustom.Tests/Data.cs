@@ -28,20 +28,23 @@ namespace EMRHisCustom.Tests
             return prefix + (DateTime.Now.Ticks / 10000000 % 100000).ToString("D5") + Interlocked.Increment(ref counter).ToString("D3");
         }
 
-        public static int Exec(string sql, params object[] values)
+        /// <summary>The values as the parameters @p0, @p1, ...</summary>
+        private static MySqlParameter[] Parms(object[] values)
         {
             MySqlParameter[] parms = new MySqlParameter[values.Length];
             for (int i = 0; i < values.Length; i++)
                 parms[i] = new MySqlParameter("@p" + i, values[i]);
-            return DALUseSpecial.ExecuteSql(sql, "HISConnect", parms);
+            return parms;
+        }
+
+        public static int Exec(string sql, params object[] values)
+        {
+            return DALUseSpecial.ExecuteSql(sql, "HISConnect", Parms(values));
         }
 
         public static object Single(string sql, params object[] values)
         {
-            MySqlParameter[] parms = new MySqlParameter[values.Length];
-            for (int i = 0; i < values.Length; i++)
-                parms[i] = new MySqlParameter("@p" + i, values[i]);
-            return DALUseSpecial.GetSingle(sql, "HISConnect", parms);
+            return DALUseSpecial.GetSingle(sql, "HISConnect", Parms(values));
         }
 
         /// <summary>A patient in hospital (or discharged) with visit 1, made the current patient.</summary>
