@@ -46,8 +46,6 @@ namespace EMRHisCustom.Tests
             Ui.KeyChar(box, '\r');
         }
 
-        private static int Count(string sql, int menuId) { return Convert.ToInt32(Data.Single(sql, menuId)); }
-
         [Fact]
         public void ListsOwnDepartmentAndHospitalTemplatesAndFiltersByInputCode()
         {
@@ -112,7 +110,7 @@ namespace EMRHisCustom.Tests
 
             using (new Answers(dialog => Ui.Click(Ui.Field<Control>(dialog, "spbtnCancel"))))
                 Ui.Click(Ui.Field<Control>(form, "spbtnMenuAdd"));
-            Assert.Equal(1, Convert.ToInt32(Data.Single("select count(*) from menu_dict where MENU_NAME='新模版' and INPUT_CODE=@p0", code)));
+            Assert.Equal(1, Data.Count("select count(*) from menu_dict where MENU_NAME='新模版' and INPUT_CODE=@p0", code));
             form.Close();
         }
 
@@ -133,16 +131,16 @@ namespace EMRHisCustom.Tests
             {
                 Data.Exec("rename table menu_detail_away to menu_detail");
             }
-            Assert.Equal(1, Count("select count(*) from menu_dict where MENU_ID=@p0", menu));
-            Assert.Equal(2, Count("select count(*) from menu_detail where MENU_ID=@p0", menu));
+            Assert.Equal(1, Data.Count("select count(*) from menu_dict where MENU_ID=@p0", menu));
+            Assert.Equal(2, Data.Count("select count(*) from menu_detail where MENU_ID=@p0", menu));
 
             using (Answers answers = new Answers(Answers.Press("Yes")))
             {
                 Ui.Click(Ui.Field<Control>(form, "spbtnMenuDelete"));
                 Assert.Equal("删除成功!", answers.Messages.Last());
             }
-            Assert.Equal(0, Count("select count(*) from menu_dict where MENU_ID=@p0", menu));
-            Assert.Equal(0, Count("select count(*) from menu_detail where MENU_ID=@p0", menu));
+            Assert.Equal(0, Data.Count("select count(*) from menu_dict where MENU_ID=@p0", menu));
+            Assert.Equal(0, Data.Count("select count(*) from menu_detail where MENU_ID=@p0", menu));
             form.Close();
         }
 

@@ -47,6 +47,12 @@ namespace EMRHisCustom.Tests
             return DALUseSpecial.GetSingle(sql, "HISConnect", Parms(values));
         }
 
+        /// <summary>The number a count(*) query gives.</summary>
+        public static int Count(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Single(sql, values));
+        }
+
         /// <summary>A patient in hospital (or discharged) with visit 1, made the current patient.</summary>
         public static string NewPatient(bool discharged = false)
         {

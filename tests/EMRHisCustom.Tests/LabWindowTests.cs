@@ -67,8 +67,6 @@ namespace EMRHisCustom.Tests
                 host.Close();
         }
 
-        private static int Count(string sql, params object[] values) { return Convert.ToInt32(Data.Single(sql, values)); }
-
         [Fact]
         public void OpenShowsPatientTreesAndRequests()
         {
@@ -268,12 +266,12 @@ namespace EMRHisCustom.Tests
                 Assert.Equal(new[] { "检查申请保存成功!", "检验申请保存成功!" }, answers.Messages);
             }
             Assert.Equal("空腹", Data.Single("select REQ_MEMO from exam_appoints where EXAM_NO=@p0", changed));
-            Assert.Equal(0, Count("select count(*) from exam_appoints where EXAM_NO=@p0", deleted));
+            Assert.Equal(0, Data.Count("select count(*) from exam_appoints where EXAM_NO=@p0", deleted));
             string examNo = (string)Data.Single("select EXAM_NO from exam_appoints where PATIENT_ID=@p0 and EXAM_ITEM_CODE='CT001'", patient);
             Assert.Equal(DateTime.Now.ToString("yyMMdd"), examNo.Substring(0, 6));
             Assert.Equal(Data.UserID, Data.Single("select REQ_PHYSICIAN from exam_appoints where EXAM_NO=@p0", examNo));
             Assert.Equal(1m, Data.Single("select ITEM_NO from lab_test_master where PATIENT_ID=@p0 and ITEM_CODE='JY003'", patient));
-            Assert.Equal(0, Count("select count(*) from lab_test_master where TEST_NO=@p0", labChanged));
+            Assert.Equal(0, Data.Count("select count(*) from lab_test_master where TEST_NO=@p0", labChanged));
             Assert.Equal("溶血", Data.Single("select NOTES_FOR_SPCM from lab_test_master where PATIENT_ID=@p0 and ITEM_CODE='JY001'", patient));
             Assert.Null(ExamTable(lab).GetChanges());
 
@@ -284,7 +282,7 @@ namespace EMRHisCustom.Tests
                 Ui.Click(Ui.Field<Control>(lab, "btnLabSave"));
                 Assert.Equal(new[] { "检验申请第3行没有检验项目,不能保存!" }, answers.Messages);
             }
-            Assert.Equal(2, Count("select count(*) from lab_test_master where PATIENT_ID=@p0", patient));
+            Assert.Equal(2, Data.Count("select count(*) from lab_test_master where PATIENT_ID=@p0", patient));
             Close(host);
         }
 
@@ -381,7 +379,7 @@ namespace EMRHisCustom.Tests
                 Assert.Equal(new[] { "检查申请单已修改，保存吗？", "检查申请保存成功!" }, answers.Messages);
             }
             Assert.True(host.Visible);
-            Assert.Equal(1, Count("select count(*) from exam_appoints where PATIENT_ID=@p0", patient));
+            Assert.Equal(1, Data.Count("select count(*) from exam_appoints where PATIENT_ID=@p0", patient));
             using (Answers answers = new Answers())
             {
                 host.Close();

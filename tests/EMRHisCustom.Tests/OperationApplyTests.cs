@@ -155,7 +155,7 @@ namespace EMRHisCustom.Tests
                 Ui.Click(Ui.Field<Control>(form, "spbtnSave"));
                 Assert.Equal(new[] { "保存新手术申请成功!", "更新该次申请成功!" }, answers.Messages);
             }
-            Assert.Equal(1, Convert.ToInt32(Data.Single("select count(*) from operation_schedule where PATIENT_ID=@p0 and ORDER_SN=@p1", patient, sn)));
+            Assert.Equal(1, Data.Count("select count(*) from operation_schedule where PATIENT_ID=@p0 and ORDER_SN=@p1", patient, sn));
             Assert.Equal(5m, Data.Single("select SCHEDULE_ID from operation_schedule where PATIENT_ID=@p0 and ORDER_SN=@p1", patient, sn));
             Assert.Equal("术前备血400ml", Data.Single("select NOTES_ON_OPERATION from operation_schedule where ORDER_SN=@p0", sn));
             Assert.Equal("1", Data.Single("select SERGENCY_FLAG from operation_schedule where ORDER_SN=@p0", sn));
@@ -177,7 +177,7 @@ namespace EMRHisCustom.Tests
                 Ui.Click(Ui.Field<Control>(form, "spbtnSave"));
                 Assert.Equal(new[] { "没有选中的手术医嘱,不能保存" }, answers.Messages);
             }
-            Assert.Equal(0, Convert.ToInt32(Data.Single("select count(*) from operation_schedule where PATIENT_ID=@p0", patient)));
+            Assert.Equal(0, Data.Count("select count(*) from operation_schedule where PATIENT_ID=@p0", patient));
             form.Close();
         }
 

@@ -16,8 +16,6 @@ namespace EMRHisCustom.Tests
     /// <summary>Submit, void, print and templates of the lab/exam window (jobs B8, B9, B10, B14, B15).</summary>
     public class SubmitPrintTemplateTests
     {
-        private static int Count(string sql, params object[] values) { return Convert.ToInt32(Data.Single(sql, values)); }
-
         private static void TickPrint(UCHisCustomLab lab, string gridControl, string column, int rowHandle)
         {
             DataGridView grid = Grid(lab, gridControl);
