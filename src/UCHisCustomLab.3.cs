@@ -470,7 +470,7 @@ namespace ELBEREX.EMRHisCustom
                         dr2 = m_dtLabApply.Rows[j];
                         string strTestNo1 = "";
                         string strSpecimen1 = "";
-                        if (Convert.ToInt32(dr2["PRIORITY_INDICATOR"].ToString()) == 1 && Convert.ToInt32(dr1["PRINT_FLAG"].ToString()) == 1) 
+                        if (Convert.ToInt32(dr2["PRIORITY_INDICATOR"].ToString()) == 1 && Convert.ToInt32(dr2["PRINT_FLAG"].ToString()) == 1) 
                         {
                             strTestNo1 = dr2["TEST_NO"].ToString();
                             strSpecimen1 = dr2["SPECIMEN"].ToString();

@@ -197,7 +197,7 @@ namespace ELBEREX.EMRHisCustom
             this.txtINPUT_CODE.Name = "txtINPUT_CODE";
             this.txtINPUT_CODE.Size = new System.Drawing.Size(119, 21);
             this.txtINPUT_CODE.TabIndex = 0;
-            this.txtINPUT_CODE.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtINPUT_CODE_KeyPress);
+            this.txtINPUT_CODE.TextChanged += new System.EventHandler(this.txtINPUT_CODE_TextChanged);
             // 
             // spbtnMenuAdd
             // 

@@ -135,7 +135,7 @@ namespace ELBEREX.EMRHisCustom
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void txtINPUT_CODE_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtINPUT_CODE_TextChanged(object sender, EventArgs e)
         {
             Filter();
         }

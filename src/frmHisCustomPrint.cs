@@ -43,10 +43,10 @@ namespace ELBEREX.EMRHisCustom
                     e.Graphics.DrawString(m_strTitle, fntTitle, Brushes.Black, rc.Left + rc.Width / 2f, rc.Top, sfCenter);
                 }
                 float y = rc.Top + fntTitle.GetHeight(e.Graphics) + 12;
-                // 表头每行三项
+                // 表头每行三项，每项限在本行的三分之一内
                 for (int i = 0; i < m_dtHead.Rows.Count; i++)
                 {
-                    e.Graphics.DrawString(m_dtHead.Rows[i][0] + "：" + m_dtHead.Rows[i][1], fnt, Brushes.Black, rc.Left + (i % 3) * rc.Width / 3f, y);
+                    e.Graphics.DrawString(m_dtHead.Rows[i][0] + "：" + m_dtHead.Rows[i][1], fnt, Brushes.Black, new RectangleF(rc.Left + (i % 3) * rc.Width / 3f, y, rc.Width / 3f, fLine));
                     if (i % 3 == 2 || i == m_dtHead.Rows.Count - 1) y += fLine;
                 }
                 e.Graphics.DrawLine(Pens.Black, rc.Left, y + 2, rc.Right, y + 2);

@@ -539,11 +539,11 @@ namespace ELBEREX.EMRHisCustom
                            txtTHIRD_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["THIRD_ASSISTANT"].ToString(),true);
                            txtTHIRD_ASSISTANT.Tag = drowApply["THIRD_ASSISTANT"].ToString();
                        }
-                       //手术医生
-                       if (drowApply["SURGEON"] != DBNull.Value)
+                       //五助
+                       if (drowApply["FIFTH_ASSISTANT"] != DBNull.Value)
                        {
-                           txtSURGEON.Text = EmrSysPubFunction.getUserName(drowApply["SURGEON"].ToString(),true);
-                           txtSURGEON.Tag = drowApply["SURGEON"].ToString();
+                           txtFIFTH_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["FIFTH_ASSISTANT"].ToString(),true);
+                           txtFIFTH_ASSISTANT.Tag = drowApply["FIFTH_ASSISTANT"].ToString();
                        }
                        //四助
                        if (drowApply["FOURTH_ASSISTANT"] != DBNull.Value)
@@ -569,39 +569,14 @@ namespace ELBEREX.EMRHisCustom
                            txtHOSPITAL_DOCTOR.Text = EmrSysPubFunction.getUserName(drowApply["HOSPITAL_DOCTOR"].ToString(),true);
                            txtHOSPITAL_DOCTOR.Tag = drowApply["HOSPITAL_DOCTOR"].ToString();
                        }
-                       if (drowApply["SERGENCY_FLAG"] != DBNull.Value)
-                       {
-                           // A flag counts as set only when it is stored as "1", matching the 1/0
-                           // written on save.
-                           if (drowApply["SERGENCY_FLAG"].ToString() == "1")
-                               this.chkSERGENCY_FLAG.Checked = true;
- 
-                       }
-                       if (drowApply["ANESTHESIA_FLAG"] != DBNull.Value)
-                       {
-                           if (drowApply["ANESTHESIA_FLAG"].ToString() == "1")
-                               this.chkANESTHESIA_FLAG.Checked = true;
-                       }
-                       if (drowApply["CLEANHAND_FLAG"] != DBNull.Value)
-                       {
-                           if (drowApply["CLEANHAND_FLAG"].ToString() == "1")
-                               this.chkCLEANHAND_FLAG.Checked = true;
-                       }
-                       if (drowApply["WALK_FLAG"] != DBNull.Value)
-                       {
-                           if (drowApply["WALK_FLAG"].ToString() == "1")
-                               this.chkWALK_FLAG.Checked = true;
-                       }
-                       if (drowApply["POLLUTION_FLAG"] != DBNull.Value)
-                       {
-                           if (drowApply["POLLUTION_FLAG"].ToString() == "1")
-                               this.chkPOLLUTION_FLAG.Checked = true;
-                       }
-                       if (drowApply["ADDPLAT_FLAG"] != DBNull.Value)
-                       {
-                           if (drowApply["ADDPLAT_FLAG"].ToString() == "1")
-                               this.chkADDPLAT_FLAG.Checked = true;
-                       }
+                       // A flag counts as set only when it is stored as "1", matching the 1/0
+                       // written on save.
+                       this.chkSERGENCY_FLAG.Checked = drowApply["SERGENCY_FLAG"].ToString() == "1";
+                       this.chkANESTHESIA_FLAG.Checked = drowApply["ANESTHESIA_FLAG"].ToString() == "1";
+                       this.chkCLEANHAND_FLAG.Checked = drowApply["CLEANHAND_FLAG"].ToString() == "1";
+                       this.chkWALK_FLAG.Checked = drowApply["WALK_FLAG"].ToString() == "1";
+                       this.chkPOLLUTION_FLAG.Checked = drowApply["POLLUTION_FLAG"].ToString() == "1";
+                       this.chkADDPLAT_FLAG.Checked = drowApply["ADDPLAT_FLAG"].ToString() == "1";
                        if (drowApply["HOSPITAL_TEL"] != DBNull.Value)
                        {
                            this.txtHOSPITAL_TEL.Text= drowApply["HOSPITAL_TEL"].ToString();
@@ -632,14 +607,23 @@ namespace ELBEREX.EMRHisCustom
                        cmbOPERATION_PRE_TIME.Text = "";
                        txtANESTHESIA_METHOD.Text = "";
                        txtSURGEON.Text = "";
+                       txtSURGEON.Tag = null;
                        txtFIRST_ASSISTANT.Text = "";
+                       txtFIRST_ASSISTANT.Tag = null;
                        txtSECOND_ASSISTANT.Text = "";
+                       txtSECOND_ASSISTANT.Tag = null;
                        txtTHIRD_ASSISTANT.Text = "";
-                       txtSURGEON.Text = "";
+                       txtTHIRD_ASSISTANT.Tag = null;
+                       txtFIFTH_ASSISTANT.Text = "";
+                       txtFIFTH_ASSISTANT.Tag = null;
                        txtFOURTH_ASSISTANT.Text = "";
+                       txtFOURTH_ASSISTANT.Tag = null;
                        txtSIXTH_ASSISTANT.Text = "";
+                       txtSIXTH_ASSISTANT.Tag = null;
                        txtCARM_DOCTOR.Text = "";
+                       txtCARM_DOCTOR.Tag = null;
                        txtHOSPITAL_DOCTOR.Text = "";
+                       txtHOSPITAL_DOCTOR.Tag = null;
                        this.chkSERGENCY_FLAG.Checked = false;
                        this.chkANESTHESIA_FLAG.Checked = false;
                        this.chkCLEANHAND_FLAG.Checked = false;

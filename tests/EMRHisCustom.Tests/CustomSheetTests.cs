@@ -41,9 +41,7 @@ namespace EMRHisCustom.Tests
 
         private static void Filter(frmCustomSheet form, string inputCode)
         {
-            TextBox box = Ui.Field<TextBox>(form, "txtINPUT_CODE");
-            box.Text = inputCode;
-            Ui.KeyChar(box, '\r');
+            Ui.Type(Ui.Field<TextBox>(form, "txtINPUT_CODE"), inputCode);
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace EMRHisCustom.Tests
         {
             string id = NewId("T");
             Exec("insert into pat_master_index(PATIENT_ID,NAME,SEX,DATE_OF_BIRTH,INP_NO) values(@p0,'测试病人','女',@p1,@p0)", id, new DateTime(1980, 3, 15));
-            Exec("insert into pat_visit(PATIENT_ID,VISIT_ID,ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,DEPT_CODE,DOCTOR_IN_CHARGE,DIAGNOSIS) values(@p0,1,@p1,@p2,@p3,@p4,'胆囊结石')",
+            Exec("insert into pat_visit(PATIENT_ID,VISIT_ID,ADMISSION_DATE_TIME,DISCHARGE_DATE_TIME,DEPT_CODE,WARD_CODE,DOCTOR_IN_CHARGE,DIAGNOSIS) values(@p0,1,@p1,@p2,@p3,@p3,@p4,'胆囊结石')",
                 id, new DateTime(2026, 12, 1), discharged ? (object)new DateTime(2026, 12, 10) : DBNull.Value, DeptCode, UserID);
             EmrSysPubVar.loadSessionInfo(UserID, id, 1);
             return id;

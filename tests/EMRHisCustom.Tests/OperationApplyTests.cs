@@ -71,8 +71,10 @@ namespace EMRHisCustom.Tests
             string patient = Data.NewPatient();
             NewOrder(patient, "阑尾切除术", "F001");
             string stored = NewOrder(patient, "腹腔镜探查术", "F002");
-            Data.Exec("insert into operation_schedule(PATIENT_ID,VISIT_ID,SCHEDULE_ID,ORDER_SN,OPERATION,SURGEON,WALK_FLAG,OPERATION_GROUP,ACK_INDICATOR) values(@p0,1,1,@p1,'腹腔镜胆囊切除术',@p2,'1','一组',0)",
+            Data.Exec("insert into operation_schedule(PATIENT_ID,VISIT_ID,SCHEDULE_ID,ORDER_SN,OPERATION,SURGEON,FIFTH_ASSISTANT,WALK_FLAG,OPERATION_GROUP,ACK_INDICATOR) values(@p0,1,1,@p1,'腹腔镜胆囊切除术',@p2,@p2,'1','一组',0)",
                 patient, stored, Data.UserID);
+            string unticked = NewOrder(patient, "胆总管探查术", "F003");
+            Data.Exec("insert into operation_schedule(PATIENT_ID,VISIT_ID,SCHEDULE_ID,ORDER_SN,WALK_FLAG,ACK_INDICATOR) values(@p0,1,2,@p1,'0',0)", patient, unticked);
 
             frmOperationApply form = Open();
             GridView view = Ui.Field<GridView>(form, "gridViewOperation");
@@ -83,12 +85,20 @@ namespace EMRHisCustom.Tests
             Assert.Equal("腹腔镜胆囊切除术", Ui.Field<TextBox>(form, "txtOPERATION").Text);
             Assert.Equal("测试医生", Ui.Field<TextBox>(form, "txtSURGEON").Text);
             Assert.Equal(Data.UserID, Ui.Field<TextBox>(form, "txtSURGEON").Tag);
+            Assert.Equal("测试医生", Ui.Field<TextBox>(form, "txtFIFTH_ASSISTANT").Text);
             Assert.True(Ui.Field<CheckBox>(form, "chkWALK_FLAG").Checked);
             Assert.Equal("一组", Ui.Field<ComboBox>(form, "cmbOPERATION_GROUP").Text);
 
+            view.FocusedRowHandle = 2;
+            Assert.False(Ui.Field<CheckBox>(form, "chkWALK_FLAG").Checked);
+
+            view.FocusedRowHandle = 1;
             view.FocusedRowHandle = 0;
             Assert.Equal("阑尾切除术", Ui.Field<TextBox>(form, "txtOPERATION").Text);
             Assert.Equal("", Ui.Field<TextBox>(form, "txtSURGEON").Text);
+            Assert.Null(Ui.Field<TextBox>(form, "txtSURGEON").Tag);
+            Assert.Equal("", Ui.Field<TextBox>(form, "txtFIFTH_ASSISTANT").Text);
+            Assert.Null(Ui.Field<TextBox>(form, "txtFIFTH_ASSISTANT").Tag);
             Assert.False(Ui.Field<CheckBox>(form, "chkWALK_FLAG").Checked);
             Assert.Equal("胆囊结石", Ui.Field<TextBox>(form, "txtDIAG_BEFORE_OPERATION").Text);
             form.Close();

@@ -97,6 +97,7 @@ namespace EMRHisCustom.Tests
             TickPrint(lab, "gcExam", "EXAM_PRINT_FLAG", 0);
             TickPrint(lab, "gcExam", "EXAM_PRINT_FLAG", 1);
             TickPrint(lab, "gcLab", "PRINT_FLAG", 0);
+            Ui.Field<TextBox>(lab, "txtDiagnosis").Text = "胆囊结石伴急性化脓性胆囊炎";
             Ui.Click(Ui.Field<Control>(lab, "spbtnPrint"));
             Close(host);
 
@@ -113,8 +114,10 @@ namespace EMRHisCustom.Tests
             Assert.Contains("测试病人", texts[0]);
             Assert.Contains("胸部正位片", texts[0]);
             Assert.Contains("测试医生", texts[0]);
+            Assert.Contains("病区：测试科", texts[0]);
+            Assert.DoesNotContain("化脓性胆囊炎", texts[0]);
             Assert.Contains("[检验项目1] 血常规五分类 23.50 元 正常", texts[1]);
-            Assert.Contains("[检验项目2] 网织红细胞计数", texts[1]);
+            Assert.DoesNotContain("网织红细胞计数", texts[1]);
         }
 
         private static string PdfText(string file)

@@ -106,6 +106,18 @@ namespace EMRHisCustom.Tests
             Pump(20);
         }
 
+        /// <summary>Characters typed into a control, each as the message the keyboard sends.</summary>
+        public static void Type(Control control, string text)
+        {
+            control.Focus();
+            foreach (char keyChar in text)
+            {
+                object[] message = { Message.Create(control.Handle, 0x0102, (IntPtr)keyChar, IntPtr.Zero) };
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, message);
+            }
+            Pump(20);
+        }
+
         /// <summary>Calls a control's own event method (OnDoubleClick, OnCellClick, ...), as the user's action does.</summary>
         public static void Raise(object control, string method, EventArgs e)
         {
