@@ -17,7 +17,9 @@ namespace ELBEREX.EMRHisCustom
         {
             if (!EndApplyEdit(m_dtExamApply, "EXAM_SUB_CLASS", "检查")) return;
             foreach (DataRow dr in m_dtDeletedExamApply.Rows)
+            {
                 DALUseSpecial.ExecuteSql("delete from EXAM_APPOINTS where EXAM_NO=@EXAM_NO", m_strDBConnet, new MySqlParameter("@EXAM_NO", dr["EXAM_NO"]));
+            }
             m_dtDeletedExamApply.Rows.Clear();
             foreach (DataRow dr in m_dtExamApply.Rows)
             {
@@ -42,8 +44,10 @@ namespace ELBEREX.EMRHisCustom
         {
             if (!EndApplyEdit(m_dtLabApply, "ITEM_NAME", "检验")) return;
             foreach (DataRow dr in m_dtDeletedLabApply.Rows)
+            {
                 DALUseSpecial.ExecuteSql("delete from LAB_TEST_MASTER where TEST_NO=@TEST_NO and ITEM_NO=@ITEM_NO", m_strDBConnet,
                     new MySqlParameter("@TEST_NO", dr["TEST_NO"]), new MySqlParameter("@ITEM_NO", dr["ITEM_NO"]));
+            }
             m_dtDeletedLabApply.Rows.Clear();
             foreach (DataRow dr in m_dtLabApply.Rows)
             {
@@ -85,21 +89,24 @@ namespace ELBEREX.EMRHisCustom
         /// <summary>
         /// 把行的各列(打印标记除外)作为参数写入表：strWhere为null时插入，否则按strWhere更新
         /// </summary>
-        private void WriteApplyRow(string strTable, DataRow dr, string strPrintFlag, string strWhere, params MySqlParameter[] keys)
+        private void WriteApplyRow(string strTable, DataRow dr, string strPrintFlag, string strWhere, params MySqlParameter[] arrKeys)
         {
             List<string> liColumns = new List<string>();
-            List<MySqlParameter> liParms = new List<MySqlParameter>(keys);
-            foreach (DataColumn col in dr.Table.Columns)
+            List<string> liSets = new List<string>();
+            List<MySqlParameter> liParms = new List<MySqlParameter>(arrKeys);
+            foreach (DataColumn dcColumn in dr.Table.Columns)
             {
-                if (col.ColumnName.ToUpper() == strPrintFlag) continue;
-                liColumns.Add(col.ColumnName);
-                liParms.Add(new MySqlParameter("@" + col.ColumnName, dr[col]));
+                if (dcColumn.ColumnName.ToUpper() == strPrintFlag)
+                    continue;
+                liColumns.Add(dcColumn.ColumnName);
+                liSets.Add(dcColumn.ColumnName + "=@" + dcColumn.ColumnName);
+                liParms.Add(new MySqlParameter("@" + dcColumn.ColumnName, dr[dcColumn]));
             }
             string strSql;
             if (strWhere == null)
                 strSql = "insert into " + strTable + "(" + string.Join(",", liColumns) + ") values(@" + string.Join(",@", liColumns) + ")";
             else
-                strSql = "update " + strTable + " set " + string.Join(",", liColumns.ConvertAll(c => c + "=@" + c)) + " where " + strWhere;
+                strSql = "update " + strTable + " set " + string.Join(",", liSets) + " where " + strWhere;
             DALUseSpecial.ExecuteSql(strSql, m_strDBConnet, liParms.ToArray());
         }
     }

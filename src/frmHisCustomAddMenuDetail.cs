@@ -27,7 +27,9 @@ namespace ELBEREX.EMRHisCustom
             DataTable dtPart = DALUseSpecial.Query("select DICT_NAME from emrcpoe_dict_detail where CLASS_CODE='BODYPART' order by ORDER_NO", m_strDBConnet).Tables[0];
             cmbPart.Items.Add("");
             foreach (DataRow dr in dtPart.Rows)
+            {
                 cmbPart.Items.Add(dr["DICT_NAME"].ToString());
+            }
             FillItem();
         }
 
@@ -46,9 +48,9 @@ namespace ELBEREX.EMRHisCustom
             lvItem.Items.Clear();
             foreach (DataRow dr in DALUseSpecial.Query(strSql, m_strDBConnet).Tables[0].Rows)
             {
-                ListViewItem item = new ListViewItem(new string[] { dr["ITEM_CLASS_NAME"].ToString(), dr["ITEM_NAME"].ToString() });
-                item.Tag = dr;
-                lvItem.Items.Add(item);
+                ListViewItem lviItem = new ListViewItem(new string[] { dr["ITEM_CLASS_NAME"].ToString(), dr["ITEM_NAME"].ToString() });
+                lviItem.Tag = dr;
+                lvItem.Items.Add(lviItem);
             }
             cmbPart.Enabled = rbExam.Checked;
         }

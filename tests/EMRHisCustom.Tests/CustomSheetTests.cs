@@ -164,7 +164,7 @@ namespace EMRHisCustom.Tests
             }))
                 Ui.Click(Ui.Field<Control>(form, "spbtnDetailAdd"));
 
-            DataTable stored = ELBEREX.EmrSysDAL.DALUseSpecial.Query("select ITEM_CODE,ITEM_CLASS,ITEM_TYPE,ITEM_NAME,ITEM_CLASS_NAME,PART from menu_detail where MENU_ID=" + menu + " order by ITEM_TYPE", "HISConnect").Tables[0];
+            DataTable stored = Data.Table("select ITEM_CODE,ITEM_CLASS,ITEM_TYPE,ITEM_NAME,ITEM_CLASS_NAME,PART from menu_detail where MENU_ID=@p0 order by ITEM_TYPE", menu);
             Assert.Equal(new object[] { "CT001", "CT", "检查", "头颅CT平扫", "CT", "头部" }, stored.Rows[0].ItemArray);
             Assert.Equal(new object[] { "JY002", "L01", "检验", "网织红细胞计数", "血液检查", "" }, stored.Rows[1].ItemArray);
             Assert.Equal(2, Ui.Field<GridView>(form, "gvMenuDetail").RowCount);

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Threading;
 using ELBEREX.EmrSysCom;
 using ELBEREX.EmrSysDAL;
@@ -45,6 +46,11 @@ namespace EMRHisCustom.Tests
         public static object Single(string sql, params object[] values)
         {
             return DALUseSpecial.GetSingle(sql, "HISConnect", Parms(values));
+        }
+
+        public static DataTable Table(string sql, params object[] values)
+        {
+            return DALUseSpecial.Query(sql, "HISConnect", Parms(values)).Tables[0];
         }
 
         /// <summary>The number a count(*) query gives.</summary>

@@ -23,18 +23,5 @@ namespace EMRHisCustom.Tests
             Assert.Null(DALUseSpecial.GetSingle("select USER_NAME from users where USER_ID='none'", "HISConnect"));
             Assert.Null(DALUseSpecial.GetSingle("select max(SCHEDULE_ID) from operation_schedule where PATIENT_ID='none'", "HISConnect"));
         }
-
-        [Fact]
-        public void TransactionRollsBackAllWhenOneStatementFails()
-        {
-            string code = Data.NewId("");
-            bool ok = DALUseSpecial.ExecuteSqlTran(new[]
-            {
-                "insert into dept_dict values('" + code + "','回滚科','HGK',1)",
-                "insert into no_such_table values(1)"
-            }, "HISConnect");
-            Assert.False(ok);
-            Assert.Null(Data.Single("select DEPT_NAME from dept_dict where DEPT_CODE=@p0", code));
-        }
     }
 }

@@ -7,11 +7,12 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using ELBEREX.EMRHisCustom;
+using ELBEREX.EmrSysCom;
 using Xunit;
 
 namespace EMRHisCustom.Tests
 {
-    /// <summary>The lab/exam request window 检验检查申请 in the start's host form (jobs B1–B7, B11–B13, B16, B17).</summary>
+    /// <summary>The lab/exam request window 检验检查申请 in the start's host form (jobs B1–B7, B11–B13, B16–B18).</summary>
     public class LabWindowTests
     {
         public static Form OpenHost()
@@ -47,7 +48,7 @@ namespace EMRHisCustom.Tests
         }
 
         /// <summary>Double-clicks the tree node at this path.</summary>
-        public static void DoubleClickNode(TreeView tree, params string[] path)
+        internal static void DoubleClickNode(TreeView tree, params string[] path)
         {
             TreeNodeCollection nodes = tree.Nodes;
             TreeNode node = null;
@@ -61,7 +62,7 @@ namespace EMRHisCustom.Tests
         }
 
         /// <summary>Closes the window, not saving what is left unsaved.</summary>
-        public static void Close(Form host)
+        internal static void Close(Form host)
         {
             using (new Answers(Answers.Press("No"), Answers.Press("No")))
                 host.Close();
@@ -386,6 +387,24 @@ namespace EMRHisCustom.Tests
                 Assert.Empty(answers.Messages);
             }
             Assert.True(host.IsDisposed);
+        }
+
+        [Fact]
+        public void ShellUnsavedCheckAsksForExamsThenLabsAndYesSavesBoth()
+        {
+            string patient = Data.NewPatient();
+            Form host = OpenHost();
+            UCHisCustomLab lab = Lab(host);
+            DoubleClickNode(Ui.Field<TreeView>(lab, "tvExam"), "普通放射", "胸部平片", "胸部正位片");
+            DoubleClickNode(Ui.Field<TreeView>(lab, "tvLab"), "血液检查", "血常规", "血常规五分类");
+            using (Answers answers = new Answers(Answers.Press("Yes"), Answers.Press("OK"), Answers.Press("Yes")))
+            {
+                Assert.False(((EmrEditUCInterface)lab).cmdCheckIsUnSave());
+                Assert.Equal(new[] { "检查申请单已修改，保存吗？", "检查申请保存成功!", "检验申请单已修改，保存吗？", "检验申请保存成功!" }, answers.Messages);
+            }
+            Assert.Equal(1, Data.Count("select count(*) from exam_appoints where PATIENT_ID=@p0", patient));
+            Assert.Equal(1, Data.Count("select count(*) from lab_test_master where PATIENT_ID=@p0", patient));
+            Close(host);
         }
 
         [Fact]

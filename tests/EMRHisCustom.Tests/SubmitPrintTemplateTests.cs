@@ -7,7 +7,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ELBEREX.EMRHisCustom;
-using ELBEREX.EmrSysDAL;
 using Xunit;
 using static EMRHisCustom.Tests.LabWindowTests;
 
@@ -39,7 +38,7 @@ namespace EMRHisCustom.Tests
                 Ui.Click(Ui.Field<Control>(lab, "spbtnCommit"));
                 Assert.Equal(new[] { "成功提交 3 个申请!" }, answers.Messages);
             }
-            DataTable exams = DALUseSpecial.Query("select EXAM_NO,EXAM_CLASS,ORDER_SN,PRIORITY_INDICATOR from exam_appoints where PATIENT_ID='" + patient + "' order by EXAM_CLASS", "HISConnect").Tables[0];
+            DataTable exams = Data.Table("select EXAM_NO,EXAM_CLASS,ORDER_SN,PRIORITY_INDICATOR from exam_appoints where PATIENT_ID=@p0 order by EXAM_CLASS", patient);
             Assert.All(exams.Rows.Cast<DataRow>(), r => Assert.Equal(1m, r["PRIORITY_INDICATOR"]));
             Assert.Equal(Data.UserID, Data.Single("select ORDERING_PROVIDER from his_orders where ORDER_SN=@p0", exams.Rows[0]["ORDER_SN"]));
             Assert.Equal("SENDBCAPPLYMSG", Data.Single("select MSG_TYPE from his_messages where EXAM_NO=@p0", exams.Select("EXAM_CLASS='超声多普勒'")[0]["EXAM_NO"]));
@@ -187,7 +186,7 @@ namespace EMRHisCustom.Tests
                 Ui.Click(Ui.Field<Control>(lab, "spbtnSetMenu"));
 
             object menu = Data.Single("select MENU_ID from menu_dict where INPUT_CODE=@p0", code);
-            DataTable items = DALUseSpecial.Query("select ITEM_CODE,ITEM_CLASS,ITEM_TYPE,ITEM_NAME,ITEM_CLASS_NAME,PART from menu_detail where MENU_ID=" + menu + " order by ITEM_TYPE", "HISConnect").Tables[0];
+            DataTable items = Data.Table("select ITEM_CODE,ITEM_CLASS,ITEM_TYPE,ITEM_NAME,ITEM_CLASS_NAME,PART from menu_detail where MENU_ID=@p0 order by ITEM_TYPE", menu);
             Assert.Equal(new object[] { "FS001", "FS", "检查", "胸部正位片", "普通放射", "胸部" }, items.Rows[0].ItemArray);
             Assert.Equal(new object[] { "JY001", "L01", "检验", "血常规五分类", "血液检查", "" }, items.Rows[1].ItemArray);
             Assert.Equal(2, items.Rows.Count);
