@@ -648,7 +648,6 @@ namespace ELBEREX.EMRHisCustom
             else
                 groupBox2.Text = "费用信息";
 
-            // When ORDER_CODE is null, gcFee keeps the data of the previously focused row.
             if (dr["ORDER_CODE"] != DBNull.Value)
             {
                 DataTable dtPrice = getOrderPriceList(dr["ORDER_CODE"].ToString());
@@ -657,6 +656,8 @@ namespace ELBEREX.EMRHisCustom
                 else
                     gcFee.DataSource = null;
             }
+            else
+                gcFee.DataSource = null;
         }
 
         private void gridViewExam_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -686,6 +687,8 @@ namespace ELBEREX.EMRHisCustom
                 else
                     gcFee.DataSource = null;
             }
+            else
+                gcFee.DataSource = null;
         }
 
         /// <summary>

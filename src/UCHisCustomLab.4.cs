@@ -213,8 +213,7 @@ namespace ELBEREX.EMRHisCustom
             else
             {
                 DataRow dr = gridViewLab.GetDataRow(gridViewLab.FocusedRowHandle);
-                // The switch matches the column Name, not its FieldName.
-                switch (gridViewLab.FocusedColumn.Name)
+                switch (gridViewLab.FocusedColumn.FieldName)
                 {
                     case "PERFORMED_BY":
                         {

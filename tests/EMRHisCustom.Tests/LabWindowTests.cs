@@ -210,6 +210,14 @@ namespace EMRHisCustom.Tests
             Ui.Raise(Grid(lab, "gridPYInput"), "OnDoubleClick", EventArgs.Empty);
             Assert.False(panel.Visible);
             Assert.Equal("尿液", row["SPECIMEN"]);
+
+            view.FocusedColumn = view.Columns["PERFORMED_BY"];
+            Assert.False(grid.BeginEdit(true));
+            view.FocusedColumn = view.Columns["NOTES_FOR_SPCM"];
+            row["PRIORITY_INDICATOR"] = 1;
+            Assert.False(grid.BeginEdit(true));
+            row["PRIORITY_INDICATOR"] = 0;
+            Assert.True(grid.BeginEdit(true));
             Close(host);
         }
     
@@ -345,6 +353,10 @@ namespace EMRHisCustom.Tests
             Assert.True(Ui.Field<Control>(lab, "btnExmAbort").Enabled);
             Assert.False(Ui.Field<Control>(lab, "spbtnExamDelete").Enabled);
             Assert.Equal("【胸部正位片】费用信息", Ui.Field<GroupBox>(lab, "groupBox2").Text);
+            Ui.Click(Ui.Field<Control>(lab, "spbtnLabAdd"));
+            Ui.Key(Ui.Field<TextBox>(lab, "txtPhone"), Keys.Escape);
+            Assert.Equal("费用信息", Ui.Field<GroupBox>(lab, "groupBox2").Text);
+            Assert.Equal(0, fees.RowCount);
             Close(host);
         }
 
