@@ -304,11 +304,13 @@ namespace ELBEREX.EMRHisCustom
                 {
                     case "EXAM_CLASS":
                         dr["EXAM_CLASS_CODE"] = strCode;
-                        // A new class invalidates the sub class, its code and the department of
-                        // the old class, so they are cleared.
+                        // A new class invalidates the sub class, its code, the department, the
+                        // order code and the cost of the old class, so they are cleared.
                         dr["EXAM_ITEM_CODE"] = DBNull.Value;
                         dr["EXAM_SUB_CLASS"] = DBNull.Value;
                         dr["PERFORMED_BY"] = DBNull.Value;
+                        dr["ORDER_CODE"] = DBNull.Value;
+                        dr["COSTS"] = DBNull.Value;
 
                         // The popup lists whatever column has focus, so focus must move to
                         // EXAM_SUB_CLASS before cmdOrderTextInPut runs, or the class list would

@@ -113,8 +113,8 @@ namespace ELBEREX.EMRHisCustom
                 if (Convert.ToInt32(strResult) == 0)  //His存储过程处理成功
                 {
                     string strSql = "UPDATE lab_test_master set PRIORITY_INDICATOR=4 WHERE TEST_NO='" + dr["TEST_NO"].ToString().Replace("'", "''") + "' AND ITEM_NO=" + dr["ITEM_NO"].ToString();
-                    // If no row is updated, no branch returns, and the code falls through to the
-                    // web service failure message below.
+                    // If no row is updated, HIS has cancelled the order but the local status
+                    // stays, and the user is told so.
                     if (DALUseSpecial.ExecuteSql(strSql, m_strDBConnet) > 0)
                     {
                         dr["PRIORITY_INDICATOR"] = 4;
@@ -125,6 +125,9 @@ namespace ELBEREX.EMRHisCustom
                         gridViewLab.Focus();
                         return;
                     }
+                    MessageBox.Show("HIS已作废，本地状态更新不成功！", "信息");
+                    gridViewLab.Focus();
+                    return;
                 }
                 else
                 {
@@ -191,7 +194,7 @@ namespace ELBEREX.EMRHisCustom
                     if (strResult.Length > 0)
                     {
                         string strSql = "UPDATE LAB_TEST_MASTER SET ORDER_SN='" + strResult.Replace("'", "''") + "', PRIORITY_INDICATOR=1 ";
-                        strSql += " WHERE TEST_NO='" + dr["TEST_NO"].ToString().Replace("'", "''") + "'";
+                        strSql += " WHERE TEST_NO='" + dr["TEST_NO"].ToString().Replace("'", "''") + "' AND ITEM_NO=" + dr["ITEM_NO"].ToString();
 
                         // The local row is marked submitted only after the database update
                         // succeeds, so the grid never shows a state the table lacks.
@@ -611,19 +614,22 @@ namespace ELBEREX.EMRHisCustom
                         dr["PRIORITY_INDICATOR"] = 4;
                         dr.AcceptChanges();
                         MessageBox.Show("当前条目作废成功！", "信息");
-                        gridViewLab.Focus();
+                        gridViewExam.Focus();
                         return;
                     }
+                    MessageBox.Show("HIS已作废，本地状态更新不成功！", "信息");
+                    gridViewExam.Focus();
+                    return;
                 }
                 else
                 {
                     MessageBox.Show("HIS存储过程返回:" + strResult + ",当前条目作废不成功！", "信息");
-                    gridViewLab.Focus();
+                    gridViewExam.Focus();
                     return;
                 }
             }
             MessageBox.Show("Webservice调用HIS存储过程失败，当前条目作废不成功！", "信息");
-            gridViewLab.Focus();
+            gridViewExam.Focus();
         }
 
         //焦点放到哪一行，就根据该行的属性修改对应的相关操作按钮的可操作和不可操作状态

@@ -379,7 +379,7 @@ namespace ELBEREX.EMRHisCustom
                         newNode2.Name = drTow["lab_sheet_id"].ToString();
                         newNode2.Tag = drTow["input_code"].ToString();
                         //添加图片
-                        newNode1.ImageIndex = 0;
+                        newNode2.ImageIndex = 0;
                         newNode2.SelectedImageIndex = 0;
 
                         // Nodes[i] has to be the root added just above. That holds only if i
@@ -447,7 +447,7 @@ namespace ELBEREX.EMRHisCustom
                         newNode2.Name = drTow["exam_subclass_code"].ToString();
                         newNode2.Tag = drTow["input_code"].ToString();
                         //添加图片
-                        newNode1.ImageIndex = 0;
+                        newNode2.ImageIndex = 0;
                         newNode2.SelectedImageIndex = 0;
 
                         trTree.Nodes[i].Nodes.Add(newNode2);

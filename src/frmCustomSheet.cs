@@ -181,7 +181,7 @@ namespace ELBEREX.EMRHisCustom
                     // Filter binds a fresh DataView over m_dtMenu, so the new row shows up under
                     // the current pinyin filter.
                     Filter();
-                    gvMenu.FocusedRowHandle = m_dtMenu.Rows.IndexOf(dr);
+                    gvMenu.FocusedRowHandle = gvMenu.LocateByValue("MENU_ID", intMenuID);
                     MessageBox.Show("添加成功!");
                 }
             }

@@ -507,12 +507,18 @@ namespace ELBEREX.EMRHisCustom
                        //诊断
                        if (drowApply["DIAG_BEFORE_OPERATION"] != DBNull.Value)
                            txtDIAG_BEFORE_OPERATION.Text = drowApply["DIAG_BEFORE_OPERATION"].ToString();
+                       else
+                           txtDIAG_BEFORE_OPERATION.Text = "";
                        //手术名称
                        if (drowApply["OPERATION"] != DBNull.Value)
                            txtOPERATION.Text = drowApply["OPERATION"].ToString();
+                       else
+                           txtOPERATION.Text = "";
                        //麻醉方式
                        if (drowApply["ANESTHESIA_METHOD"] != DBNull.Value)
                            txtANESTHESIA_METHOD.Text = drowApply["ANESTHESIA_METHOD"].ToString();
+                       else
+                           txtANESTHESIA_METHOD.Text = "";
                        //主刀
                        if (drowApply["SURGEON"] != DBNull.Value)
                        {
@@ -521,11 +527,21 @@ namespace ELBEREX.EMRHisCustom
                            txtSURGEON.Text=EmrSysPubFunction.getUserName(drowApply["SURGEON"].ToString(),true);
                            txtSURGEON.Tag=drowApply["SURGEON"].ToString();
                        }
+                       else
+                       {
+                           txtSURGEON.Text = "";
+                           txtSURGEON.Tag = null;
+                       }
                        //一助
                        if (drowApply["FIRST_ASSISTANT"] != DBNull.Value)
                        {
                            txtFIRST_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["FIRST_ASSISTANT"].ToString(),true);
                            txtFIRST_ASSISTANT.Tag = drowApply["FIRST_ASSISTANT"].ToString();
+                       }
+                       else
+                       {
+                           txtFIRST_ASSISTANT.Text = "";
+                           txtFIRST_ASSISTANT.Tag = null;
                        }
                        //二助
                        if (drowApply["SECOND_ASSISTANT"] != DBNull.Value)
@@ -533,11 +549,21 @@ namespace ELBEREX.EMRHisCustom
                            txtSECOND_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["SECOND_ASSISTANT"].ToString(),true);
                            txtSECOND_ASSISTANT.Tag = drowApply["SECOND_ASSISTANT"].ToString();
                        }
+                       else
+                       {
+                           txtSECOND_ASSISTANT.Text = "";
+                           txtSECOND_ASSISTANT.Tag = null;
+                       }
                        //三助
                        if (drowApply["THIRD_ASSISTANT"] != DBNull.Value)
                        {
                            txtTHIRD_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["THIRD_ASSISTANT"].ToString(),true);
                            txtTHIRD_ASSISTANT.Tag = drowApply["THIRD_ASSISTANT"].ToString();
+                       }
+                       else
+                       {
+                           txtTHIRD_ASSISTANT.Text = "";
+                           txtTHIRD_ASSISTANT.Tag = null;
                        }
                        //五助
                        if (drowApply["FIFTH_ASSISTANT"] != DBNull.Value)
@@ -545,11 +571,21 @@ namespace ELBEREX.EMRHisCustom
                            txtFIFTH_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["FIFTH_ASSISTANT"].ToString(),true);
                            txtFIFTH_ASSISTANT.Tag = drowApply["FIFTH_ASSISTANT"].ToString();
                        }
+                       else
+                       {
+                           txtFIFTH_ASSISTANT.Text = "";
+                           txtFIFTH_ASSISTANT.Tag = null;
+                       }
                        //四助
                        if (drowApply["FOURTH_ASSISTANT"] != DBNull.Value)
                        {
                            txtFOURTH_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["FOURTH_ASSISTANT"].ToString(),true);
                            txtFOURTH_ASSISTANT.Tag = drowApply["FOURTH_ASSISTANT"].ToString();
+                       }
+                       else
+                       {
+                           txtFOURTH_ASSISTANT.Text = "";
+                           txtFOURTH_ASSISTANT.Tag = null;
                        }
                        //六助
                        if (drowApply["SIXTH_ASSISTANT"] != DBNull.Value)
@@ -557,17 +593,32 @@ namespace ELBEREX.EMRHisCustom
                            txtSIXTH_ASSISTANT.Text = EmrSysPubFunction.getUserName(drowApply["SIXTH_ASSISTANT"].ToString(), true);
                            txtSIXTH_ASSISTANT.Tag = drowApply["SIXTH_ASSISTANT"].ToString();
                        }
+                       else
+                       {
+                           txtSIXTH_ASSISTANT.Text = "";
+                           txtSIXTH_ASSISTANT.Tag = null;
+                       }
                        //C臂机
                        if (drowApply["CARM_DOCTOR"] != DBNull.Value)
                        {
                            txtCARM_DOCTOR.Text = EmrSysPubFunction.getUserName(drowApply["CARM_DOCTOR"].ToString(),true);
                            txtCARM_DOCTOR.Tag = drowApply["CARM_DOCTOR"].ToString();
                        }
+                       else
+                       {
+                           txtCARM_DOCTOR.Text = "";
+                           txtCARM_DOCTOR.Tag = null;
+                       }
                        //院总
                        if (drowApply["HOSPITAL_DOCTOR"] != DBNull.Value)
                        { 
                            txtHOSPITAL_DOCTOR.Text = EmrSysPubFunction.getUserName(drowApply["HOSPITAL_DOCTOR"].ToString(),true);
                            txtHOSPITAL_DOCTOR.Tag = drowApply["HOSPITAL_DOCTOR"].ToString();
+                       }
+                       else
+                       {
+                           txtHOSPITAL_DOCTOR.Text = "";
+                           txtHOSPITAL_DOCTOR.Tag = null;
                        }
                        // A flag counts as set only when it is stored as "1", matching the 1/0
                        // written on save.
@@ -581,9 +632,17 @@ namespace ELBEREX.EMRHisCustom
                        {
                            this.txtHOSPITAL_TEL.Text= drowApply["HOSPITAL_TEL"].ToString();
                        }
+                       else
+                       {
+                           this.txtHOSPITAL_TEL.Text = "";
+                       }
                        if (drowApply["NOTES_ON_OPERATION"] != DBNull.Value)
                        {
                            this.txtNOTES_ON_OPERATION.Text = drowApply["NOTES_ON_OPERATION"].ToString();
+                       }
+                       else
+                       {
+                           this.txtNOTES_ON_OPERATION.Text = "";
                        }
                    }
                    else

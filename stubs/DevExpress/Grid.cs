@@ -314,6 +314,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             return row == null || row.RowState == DataRowState.Detached ? null : row;
         }
 
+        /// <summary>The handle of the first row whose field holds this value, or InvalidRowHandle.</summary>
+        public int LocateByValue(string fieldName, object value)
+        {
+            for (int i = 0; i < RowCount; i++)
+                if (GetDataRow(i) != null && Convert.ToString(GetDataRow(i)[fieldName]) == Convert.ToString(value)) return i;
+            return GridControl.InvalidRowHandle;
+        }
+
         internal void Bind(object dataSource)
         {
             Grid.RowHeadersVisible = OptionsView.ShowIndicator;
@@ -354,6 +362,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     catch (InvalidOperationException) { }
                     finally { binding = false; }
                 }
+            }
+            else if (!IsDataRow(rowHandle) && Grid.CurrentCell != null)
+            {
+                binding = true;
+                try { Grid.CurrentCell = null; Grid.ClearSelection(); }
+                catch (InvalidOperationException) { }
+                finally { binding = false; }
             }
             DataRow row = GetDataRow(rowHandle);
             bool changed = prev != rowHandle || row != focusedDataRow;

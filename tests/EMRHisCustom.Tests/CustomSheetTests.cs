@@ -109,6 +109,16 @@ namespace EMRHisCustom.Tests
             using (new Answers(dialog => Ui.Click(Ui.Field<Control>(dialog, "spbtnCancel"))))
                 Ui.Click(Ui.Field<Control>(form, "spbtnMenuAdd"));
             Assert.Equal(1, Data.Count("select count(*) from menu_dict where MENU_NAME='新模版' and INPUT_CODE=@p0", code));
+
+            Filter(form, code);
+            using (new Answers(dialog =>
+                {
+                    Ui.Field<TextBox>(dialog, "txtMenuName").Text = "滤外模版";
+                    Ui.Field<TextBox>(dialog, "txtInputCode").Text = Data.NewId("X");
+                    Ui.Click(Ui.Field<Control>(dialog, "spbtnConfirm"));
+                }))
+                Ui.Click(Ui.Field<Control>(form, "spbtnMenuAdd"));
+            Assert.Null(Menus(form).GetDataRow(Menus(form).FocusedRowHandle));
             form.Close();
         }
 

@@ -167,6 +167,13 @@ namespace EMRHisCustom.Tests
             DataRow row = ExamTable(lab).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "CT", "CT", "头颅CT平扫", "CT001", "头部", "0301", "E002", 180m },
                 new[] { row["EXAM_CLASS"], row["EXAM_CLASS_CODE"], row["EXAM_SUB_CLASS"], row["EXAM_ITEM_CODE"], row["EXAM_PART"], row["PERFORMED_BY"], row["ORDER_CODE"], row["COSTS"] });
+
+            Exams(lab).FocusedColumn = Exams(lab).Columns["EXAM_CLASS"];
+            Ui.Raise(Grid(lab, "gcExam"), "OnKeyDown", new KeyEventArgs(Keys.F9));
+            phone.Text = "ptfs";
+            Ui.Key(phone, Keys.Enter);
+            Ui.Key(phone, Keys.Escape);
+            Assert.Equal(new object[] { "普通放射", DBNull.Value, DBNull.Value, DBNull.Value }, new[] { row["EXAM_CLASS"], row["EXAM_SUB_CLASS"], row["ORDER_CODE"], row["COSTS"] });
             Close(host);
         }
 

@@ -91,6 +91,9 @@ namespace EMRHisCustom.Tests
 
             view.FocusedRowHandle = 2;
             Assert.False(Ui.Field<CheckBox>(form, "chkWALK_FLAG").Checked);
+            Assert.Equal("", Ui.Field<TextBox>(form, "txtOPERATION").Text);
+            Assert.Equal("", Ui.Field<TextBox>(form, "txtSURGEON").Text);
+            Assert.Null(Ui.Field<TextBox>(form, "txtSURGEON").Tag);
 
             view.FocusedRowHandle = 1;
             view.FocusedRowHandle = 0;

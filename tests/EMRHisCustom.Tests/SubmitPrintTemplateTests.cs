@@ -27,6 +27,8 @@ namespace EMRHisCustom.Tests
             string patient = Data.NewPatient();
             string refused = StoredLab(patient, 0);
             Data.Exec("update lab_test_master set ORDER_CODE='NOPE' where TEST_NO=@p0", refused);
+            Data.Exec("insert into lab_test_master(TEST_NO,ITEM_NO,PATIENT_ID,VISIT_ID,ITEM_NAME,ORDER_CODE,ORDERING_PROVIDER,REQUESTED_DATE_TIME,PRIORITY_INDICATOR) values(@p0,2,@p1,1,'网织红细胞计数','Y002',@p2,@p3,0)",
+                refused, patient, Data.UserID, new DateTime(2026, 12, 3));
             Form host = OpenHost();
             UCHisCustomLab lab = Lab(host);
             DoubleClickNode(Ui.Field<TreeView>(lab, "tvExam"), "普通放射", "胸部平片", "胸部正位片");
@@ -36,16 +38,17 @@ namespace EMRHisCustom.Tests
             using (Answers answers = new Answers())
             {
                 Ui.Click(Ui.Field<Control>(lab, "spbtnCommit"));
-                Assert.Equal(new[] { "成功提交 3 个申请!" }, answers.Messages);
+                Assert.Equal(new[] { "成功提交 4 个申请!" }, answers.Messages);
             }
             DataTable exams = Data.Table("select EXAM_NO,EXAM_CLASS,ORDER_SN,PRIORITY_INDICATOR from exam_appoints where PATIENT_ID=@p0 order by EXAM_CLASS", patient);
             Assert.All(exams.Rows.Cast<DataRow>(), r => Assert.Equal(1m, r["PRIORITY_INDICATOR"]));
             Assert.Equal(Data.UserID, Data.Single("select ORDERING_PROVIDER from his_orders where ORDER_SN=@p0", exams.Rows[0]["ORDER_SN"]));
             Assert.Equal("SENDBCAPPLYMSG", Data.Single("select MSG_TYPE from his_messages where EXAM_NO=@p0", exams.Select("EXAM_CLASS='超声多普勒'")[0]["EXAM_NO"]));
             Assert.Equal("SENDAPPLYMSG", Data.Single("select MSG_TYPE from his_messages where EXAM_NO=@p0", exams.Select("EXAM_CLASS='普通放射'")[0]["EXAM_NO"]));
-            Assert.Equal("Y001", Data.Single("select h.ORDER_CODE from lab_test_master l, his_orders h where h.ORDER_SN=l.ORDER_SN and l.PATIENT_ID=@p0", patient));
-            Assert.Equal(0m, Data.Single("select PRIORITY_INDICATOR from lab_test_master where TEST_NO=@p0", refused));
-            Assert.Null(Data.Single("select ORDER_SN from lab_test_master where TEST_NO=@p0", refused));
+            Assert.Equal("Y001", Data.Single("select h.ORDER_CODE from lab_test_master l, his_orders h where h.ORDER_SN=l.ORDER_SN and l.PATIENT_ID=@p0 and l.TEST_NO<>@p1", patient, refused));
+            Assert.Equal(0m, Data.Single("select PRIORITY_INDICATOR from lab_test_master where TEST_NO=@p0 and ITEM_NO=1", refused));
+            Assert.Null(Data.Single("select ORDER_SN from lab_test_master where TEST_NO=@p0 and ITEM_NO=1", refused));
+            Assert.Equal(LabTable(lab).Select("TEST_NO='" + refused + "' and ITEM_NO=2")[0]["ORDER_SN"], Data.Single("select ORDER_SN from lab_test_master where TEST_NO=@p0 and ITEM_NO=2", refused));
             Assert.All(LabTable(lab).Rows.Cast<DataRow>().Where(r => r["ORDER_SN"] != DBNull.Value), r => Assert.Equal(1m, Convert.ToDecimal(r["PRINT_FLAG"])));
             Close(host);
         }
