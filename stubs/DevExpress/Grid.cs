@@ -318,7 +318,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int LocateByValue(string fieldName, object value)
         {
             for (int i = 0; i < RowCount; i++)
-                if (GetDataRow(i) != null && Convert.ToString(GetDataRow(i)[fieldName]) == Convert.ToString(value)) return i;
+            {
+                DataRow row = GetDataRow(i);
+                if (row != null && Convert.ToString(row[fieldName]) == Convert.ToString(value)) return i;
+            }
             return GridControl.InvalidRowHandle;
         }
 
