@@ -792,10 +792,10 @@ namespace ELBEREX.EMRHisCustom
             this.gridViewExam.Name = "gridViewExam";
             this.gridViewExam.OptionsView.ShowGroupPanel = false;
             this.gridViewExam.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewExam_FocusedRowChanged);
-            this.gridViewExam.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvExam_CellValueChanged);
+            this.gridViewExam.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridViewExam_CellValueChanged);
             this.gridViewExam.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.gridViewExam_CustomDrawCell);
-            this.gridViewExam.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gvExam_KeyDown);
-            this.gridViewExam.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gvExam_ShowingEditor);
+            this.gridViewExam.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridViewExam_KeyDown);
+            this.gridViewExam.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.gridViewExam_ShowingEditor);
             this.gridViewExam.ShownEditor += new System.EventHandler(this.gridViewExam_ShownEditor);
             this.gridViewExam.HiddenEditor += new System.EventHandler(this.gridViewExam_HiddenEditor);
             // 

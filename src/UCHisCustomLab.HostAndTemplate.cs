@@ -190,7 +190,7 @@ namespace ELBEREX.EMRHisCustom
             if (m_gridViewActiveEditor != null)
             {
                 // Detach before clearing so a hidden editor no longer forwards keys.
-                m_gridViewActiveEditor.KeyDown -= new KeyEventHandler(gvExam_KeyDown);
+                m_gridViewActiveEditor.KeyDown -= new KeyEventHandler(gridViewExam_KeyDown);
                 m_gridViewActiveEditor = null;
             }
         }
@@ -202,7 +202,7 @@ namespace ELBEREX.EMRHisCustom
             if (gridViewExam.ActiveEditor != null && m_gridViewActiveEditor == null)
             {
                 m_gridViewActiveEditor = gridViewExam.ActiveEditor;
-                m_gridViewActiveEditor.KeyDown += new KeyEventHandler(gvExam_KeyDown);
+                m_gridViewActiveEditor.KeyDown += new KeyEventHandler(gridViewExam_KeyDown);
             }
         }
 

@@ -522,7 +522,7 @@ namespace ELBEREX.EMRHisCustom
         #endregion
 
         //打印标记改变事件
-        private void gvExam_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        private void gridViewExam_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             if (e.RowHandle < 0) return;
             string strCol = e.Column.FieldName.ToUpper();
@@ -543,7 +543,7 @@ namespace ELBEREX.EMRHisCustom
         }
 
         //F9按下时 弹出拼音搜索框
-        void gvExam_KeyDown(object sender, KeyEventArgs e)
+        void gridViewExam_KeyDown(object sender, KeyEventArgs e)
         {
             if (gridViewExam.FocusedRowHandle < 0) return;
             if (e.KeyCode != Keys.F9) return;
@@ -553,7 +553,7 @@ namespace ELBEREX.EMRHisCustom
         }
 
         //执行科室已有值时不允许编辑
-        private void gvExam_ShowingEditor(object sender, CancelEventArgs e)
+        private void gridViewExam_ShowingEditor(object sender, CancelEventArgs e)
         {
             int iRowIndex = gridViewExam.FocusedRowHandle;
             DataRow dr;

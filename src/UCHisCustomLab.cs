@@ -368,16 +368,16 @@ namespace ELBEREX.EMRHisCustom
                     // 二级目录 SHEET_GRADE：2
                     sql = "select * from lab_sheet_master where parent_id='" + SqlText(dr["lab_sheet_id"].ToString()) + "'";
 
-                    DataTable dtLabLayTow = new DataTable();
-                    dtLabLayTow = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                    DataTable dtLabLayTwo = new DataTable();
+                    dtLabLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
                     j = 0;
-                    foreach (DataRow drTow in dtLabLayTow.Rows)
+                    foreach (DataRow drTwo in dtLabLayTwo.Rows)
                     {
                         TreeNode newNode2 = new TreeNode();
-                        newNode2.Text = drTow["sheet_title"].ToString();
-                        newNode2.Name = drTow["lab_sheet_id"].ToString();
-                        newNode2.Tag = drTow["input_code"].ToString();
+                        newNode2.Text = drTwo["sheet_title"].ToString();
+                        newNode2.Name = drTwo["lab_sheet_id"].ToString();
+                        newNode2.Tag = drTwo["input_code"].ToString();
                         //添加图片
                         newNode2.ImageIndex = 0;
                         newNode2.SelectedImageIndex = 0;
@@ -388,7 +388,7 @@ namespace ELBEREX.EMRHisCustom
                         trTree.Nodes[i].Nodes.Add(newNode2);
 
                         // 三级目录 SHEET_GRADE：3
-                        sql = "select * from lab_sheet_items where lab_sheet_id='" + SqlText(drTow["lab_sheet_id"].ToString()) + "'";
+                        sql = "select * from lab_sheet_items where lab_sheet_id='" + SqlText(drTwo["lab_sheet_id"].ToString()) + "'";
                         DataTable dtLabLayThree = new DataTable();
                         dtLabLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
@@ -436,16 +436,16 @@ namespace ELBEREX.EMRHisCustom
                          + "where a.exam_class_code=b.exam_class_code and b.exam_subclass_code=c.exam_subclass_code and a.exam_class_code='"
                          + SqlText(dr["exam_class_code"].ToString()) + "'";
 
-                    DataTable dtExamLayTow = new DataTable();
-                    dtExamLayTow = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                    DataTable dtExamLayTwo = new DataTable();
+                    dtExamLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
                     j = 0;
-                    foreach (DataRow drTow in dtExamLayTow.Rows)
+                    foreach (DataRow drTwo in dtExamLayTwo.Rows)
                     {
                         TreeNode newNode2 = new TreeNode();
-                        newNode2.Text = drTow["exam_subclass_name"].ToString();
-                        newNode2.Name = drTow["exam_subclass_code"].ToString();
-                        newNode2.Tag = drTow["input_code"].ToString();
+                        newNode2.Text = drTwo["exam_subclass_name"].ToString();
+                        newNode2.Name = drTwo["exam_subclass_code"].ToString();
+                        newNode2.Tag = drTwo["input_code"].ToString();
                         //添加图片
                         newNode2.ImageIndex = 0;
                         newNode2.SelectedImageIndex = 0;
@@ -454,7 +454,7 @@ namespace ELBEREX.EMRHisCustom
 
                         // Items are fetched by subclass code alone, not by class. A subclass
                         // reached from several classes therefore shows the same items under each.
-                        sql = "select * from exam_item_dict where exam_subclass_code='" + SqlText(drTow["exam_subclass_code"].ToString()) + "'";
+                        sql = "select * from exam_item_dict where exam_subclass_code='" + SqlText(drTwo["exam_subclass_code"].ToString()) + "'";
 
                         DataTable dtExamLayThree = new DataTable();
                         dtExamLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];

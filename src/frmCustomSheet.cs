@@ -149,8 +149,8 @@ namespace ELBEREX.EMRHisCustom
         /// <param name="e"></param>
         private void spbtnMenuAdd_Click(object sender, EventArgs e)
         {
-            frmHisCustomAddSheet frmddsheet = new frmHisCustomAddSheet();
-            if (frmddsheet.ShowDialog() == DialogResult.OK)
+            frmHisCustomAddSheet frmAddSheet = new frmHisCustomAddSheet();
+            if (frmAddSheet.ShowDialog() == DialogResult.OK)
             {
                 // The next id is max(menu_id) + 1; for example, a largest id of 42 gives 43. A
                 // null result (an empty table) gives 0 and then 1. The initial 9999 is always
@@ -163,19 +163,19 @@ namespace ELBEREX.EMRHisCustom
                 else
                     intMenuID = 0;
                 intMenuID++;
-                strSql = @"insert into menu_dict(menu_id,menu_name,menu_memo,input_code,dept_code,create_user_id) values(" + intMenuID.ToString() + ",'" + EscapeSql(frmddsheet.m_strMenuName) + "','" + EscapeSql(frmddsheet.m_strMenuMemo) + "','" + EscapeSql(frmddsheet.m_strInputCode) + "','" + EscapeSql(frmddsheet.m_strDeptCode) + "','" + EscapeSql(EmrSysPubVar.getUserID()) + "')";
+                strSql = @"insert into menu_dict(menu_id,menu_name,menu_memo,input_code,dept_code,create_user_id) values(" + intMenuID.ToString() + ",'" + EscapeSql(frmAddSheet.m_strMenuName) + "','" + EscapeSql(frmAddSheet.m_strMenuMemo) + "','" + EscapeSql(frmAddSheet.m_strInputCode) + "','" + EscapeSql(frmAddSheet.m_strDeptCode) + "','" + EscapeSql(EmrSysPubVar.getUserID()) + "')";
                 // The local row is added only when the insert reports at least one affected row,
                 // so the grid never shows a template that was not stored.
                 if (DALUseSpecial.ExecuteSql(strSql, m_strDBConnet) > 0)
                 {
                     DataRow dr = m_dtMenu.NewRow();
                     dr["menu_id"] = intMenuID;
-                    dr["menu_name"] = frmddsheet.m_strMenuName;
-                    dr["menu_memo"] = frmddsheet.m_strMenuMemo;
-                    dr["input_code"] = frmddsheet.m_strInputCode;
+                    dr["menu_name"] = frmAddSheet.m_strMenuName;
+                    dr["menu_memo"] = frmAddSheet.m_strMenuMemo;
+                    dr["input_code"] = frmAddSheet.m_strInputCode;
                     // Uses the same code-to-name mapping as FillMenu so the added row looks like
                     // the reloaded ones.
-                    dr["dept_code"] = frmddsheet.m_strDeptCode=="*"?"全院":EmrSysPubFunction.getDeptName(frmddsheet.m_strDeptCode,false);
+                    dr["dept_code"] = frmAddSheet.m_strDeptCode=="*"?"全院":EmrSysPubFunction.getDeptName(frmAddSheet.m_strDeptCode,false);
                     dr["create_user_id"] = EmrSysPubVar.getUserID();
                     m_dtMenu.Rows.Add(dr); 
                     // Filter binds a fresh DataView over m_dtMenu, so the new row shows up under

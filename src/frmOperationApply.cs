@@ -654,9 +654,9 @@ namespace ELBEREX.EMRHisCustom
                        txtOPERATION.Text = drowView["order_text"].ToString();
                        txtOPERATION.Tag = drowView["order_code"].ToString();
                        //诊断
-                       string strDibBeforeOperation = EmrSysPubFunction.getPatientClinicDiagnose(EmrSysPubVar.getCurPatientID(), EmrSysPubVar.getCurPatientVisitID());
+                       string strDiagBeforeOperation = EmrSysPubFunction.getPatientClinicDiagnose(EmrSysPubVar.getCurPatientID(), EmrSysPubVar.getCurPatientVisitID());
                        //动态填充病人信息
-                       txtDIAG_BEFORE_OPERATION.Text = strDibBeforeOperation;
+                       txtDIAG_BEFORE_OPERATION.Text = strDiagBeforeOperation;
 
                        // The remaining fields are cleared, so values from the previously focused
                        // order do not carry over into the new request.
