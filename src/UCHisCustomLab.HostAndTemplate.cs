@@ -124,13 +124,13 @@ namespace ELBEREX.EMRHisCustom
                                     // The sheet is found through the parent_id of the sheet that
                                     // lists this item. The stored item_class is that parent
                                     // sheet's lab_sheet_id.
-                                    string strSheetID = "select b.parent_id from lab_sheet_items a,lab_sheet_master b where b.lab_sheet_id=a.lab_sheet_id and a.lab_item_code='" + EscapeSql(dr["item_code"].ToString()) + "' ";
-                                    string strSheetID2 = "";
-                                    Object oSheetID = DALUseSpecial.GetSingle(strSheetID, m_strDBConnet);
+                                    string strSheetSql = "select b.parent_id from lab_sheet_items a,lab_sheet_master b where b.lab_sheet_id=a.lab_sheet_id and a.lab_item_code='" + EscapeSql(dr["item_code"].ToString()) + "' ";
+                                    string strSheetID = "";
+                                    Object oSheetID = DALUseSpecial.GetSingle(strSheetSql, m_strDBConnet);
                                     if (oSheetID != null)
-                                        strSheetID2 = oSheetID.ToString();
+                                        strSheetID = oSheetID.ToString();
 
-                                    strSQL = "select * from lab_sheet_master where lab_sheet_id='" + EscapeSql(strSheetID2) + "'";
+                                    strSQL = "select * from lab_sheet_master where lab_sheet_id='" + EscapeSql(strSheetID) + "'";
                                     DataTable dtSheet = DALUseSpecial.Query(strSQL, m_strDBConnet).Tables[0];
                                     // A lab item whose sheet cannot be resolved is skipped and not
                                     // marked as saved.

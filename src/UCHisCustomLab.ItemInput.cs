@@ -94,15 +94,14 @@ namespace ELBEREX.EMRHisCustom
                 drLab["print_flag"] = "0";
                 drLab["ITEM_NO"] = 1;
                 drLab["item_name"] = tvLab.SelectedNode.Text;
-                drLab["item_code"] = tvLab.SelectedNode.Name.ToString();
+                drLab["item_code"] = tvLab.SelectedNode.Name;
                 drLab["requested_date_time"] = EmrSysPubFunction.getServerNow().ToString();
                 drLab["EXECUTE_DATE"] = EmrSysPubFunction.getServerNow().ToString();
 
-                DataSet ds = new DataSet();
                 // drLab["ITEM_CODE"] finds the column written as "item_code" above because column
                 // lookup falls back to ignoring case.
                 string strCmd = "select * from LAB_SHEET_ITEMS where  LAB_ITEM_CODE='" + drLab["ITEM_CODE"].ToString().Replace("'", "''") + "' ";
-                ds = DALUseSpecial.Query(strCmd, m_strDBConnet);
+                DataSet ds = DALUseSpecial.Query(strCmd, m_strDBConnet);
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
@@ -623,7 +622,6 @@ namespace ELBEREX.EMRHisCustom
                 gridViewExam.Focus();
                 return;
             }
-            int selectIndex = iSelectedRow;
             // Only rows that already carry an EXAM_NO are queued in m_dtDeletedExamApply; rows
             // without one are just removed.
             if (drExam["EXAM_NO"] != DBNull.Value)
@@ -637,7 +635,7 @@ namespace ELBEREX.EMRHisCustom
             // above is the only record.
             m_dtExamApply.Rows.Remove(drExam);
             // If the last row was removed, selection moves to the new last row.
-            if (selectIndex >= m_dtExamApply.Rows.Count)
+            if (iSelectedRow >= m_dtExamApply.Rows.Count)
                 gridViewExam.SelectRow(m_dtExamApply.Rows.Count - 1);
             gridViewExam.Focus();
         }

@@ -61,7 +61,6 @@ namespace ELBEREX.EMRHisCustom
                 gridViewLab.Focus();
                 return;
             }
-            int i = iFocuedRow;
             // A row without TEST_NO was never saved, so removing it from the table is enough.
             if (dr["TEST_NO"] != DBNull.Value)
             {
@@ -75,7 +74,7 @@ namespace ELBEREX.EMRHisCustom
             m_dtLabApply.Rows.Remove(dr);
             // If the last row was removed, select the new last row. Selecting index -1 on an empty
             // table selects nothing.
-            if (i >= m_dtLabApply.Rows.Count )
+            if (iFocuedRow >= m_dtLabApply.Rows.Count )
                 gridViewLab.SelectRow(m_dtLabApply.Rows.Count-1);
             gridViewLab.Focus();
         }
@@ -251,7 +250,7 @@ namespace ELBEREX.EMRHisCustom
                                                         "SENDBCAPPLYMSG",
                                                         dr["EXAM_NO"].ToString()
                                                     };
-                                    string strResult1 = EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj1);
+                                    EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj1);
                                 }
                                 else if (dr["EXAM_CLASS"].ToString() == "普通放射" || dr["EXAM_CLASS"].ToString() == "CT" || dr["EXAM_CLASS"].ToString() == "磁共振")
                                 {
@@ -259,7 +258,7 @@ namespace ELBEREX.EMRHisCustom
                                                         "SENDAPPLYMSG",
                                                         dr["EXAM_NO"].ToString()
                                                     };
-                                    string strResult2 = EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj2);
+                                    EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj2);
                                 }
                             }
                         }
@@ -311,9 +310,8 @@ namespace ELBEREX.EMRHisCustom
                 else
                     e.Appearance.BackColor = Color.FromArgb(0xFF, 0xFF, 0xFF);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strEx = ex.Message;
             }
         }
 
@@ -552,9 +550,8 @@ namespace ELBEREX.EMRHisCustom
                 else
                     e.Appearance.BackColor = Color.FromArgb(0xFF, 0xFF, 0xFF);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strEx = ex.Message;
             }
         }
 
@@ -600,7 +597,7 @@ namespace ELBEREX.EMRHisCustom
                                                         "CANCELBCAPPLYMSG",
                                                         dr["EXAM_NO"].ToString()
                                                     };
-                            string strResult1 = EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj1);
+                            EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj1);
                         }
                         else if (dr["EXAM_CLASS"].ToString() == "普通放射" || dr["EXAM_CLASS"].ToString() == "CT" || dr["EXAM_CLASS"].ToString() == "磁共振")
                         {
@@ -608,7 +605,7 @@ namespace ELBEREX.EMRHisCustom
                                                         "CANCELAPPLYMSG",
                                                         dr["EXAM_NO"].ToString()
                                                     };
-                            string strResult2 = EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj2);
+                            EmrSysWebservices.EmrSysWebservicesUse.myEmrGenralStr(obj2);
                         }
 
                         dr["PRIORITY_INDICATOR"] = 4;

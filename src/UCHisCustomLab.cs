@@ -324,9 +324,8 @@ namespace ELBEREX.EMRHisCustom
                 {
                     txtBlzy.Text = File.ReadAllText(EmrSysPubVar.getTempFileFullName(), Encoding.GetEncoding("GB2312"));
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    ex.ToString();
                 }
             }
             return true;
@@ -368,8 +367,7 @@ namespace ELBEREX.EMRHisCustom
                     // 二级目录 SHEET_GRADE：2
                     sql = "select * from lab_sheet_master where parent_id='" + SqlText(dr["lab_sheet_id"].ToString()) + "'";
 
-                    DataTable dtLabLayTwo = new DataTable();
-                    dtLabLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                    DataTable dtLabLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
                     j = 0;
                     foreach (DataRow drTwo in dtLabLayTwo.Rows)
@@ -389,8 +387,7 @@ namespace ELBEREX.EMRHisCustom
 
                         // 三级目录 SHEET_GRADE：3
                         sql = "select * from lab_sheet_items where lab_sheet_id='" + SqlText(drTwo["lab_sheet_id"].ToString()) + "'";
-                        DataTable dtLabLayThree = new DataTable();
-                        dtLabLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                        DataTable dtLabLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
                         foreach (DataRow drThree in dtLabLayThree.Rows)
                         {
@@ -436,8 +433,7 @@ namespace ELBEREX.EMRHisCustom
                          + "where a.exam_class_code=b.exam_class_code and b.exam_subclass_code=c.exam_subclass_code and a.exam_class_code='"
                          + SqlText(dr["exam_class_code"].ToString()) + "'";
 
-                    DataTable dtExamLayTwo = new DataTable();
-                    dtExamLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                    DataTable dtExamLayTwo = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
                     j = 0;
                     foreach (DataRow drTwo in dtExamLayTwo.Rows)
@@ -456,8 +452,7 @@ namespace ELBEREX.EMRHisCustom
                         // reached from several classes therefore shows the same items under each.
                         sql = "select * from exam_item_dict where exam_subclass_code='" + SqlText(drTwo["exam_subclass_code"].ToString()) + "'";
 
-                        DataTable dtExamLayThree = new DataTable();
-                        dtExamLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
+                        DataTable dtExamLayThree = DALUseSpecial.Query(sql, m_strDBConnet).Tables[0];
 
 
                         foreach (DataRow drThree in dtExamLayThree.Rows)
