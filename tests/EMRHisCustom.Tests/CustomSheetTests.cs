@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EMRHisCustom.Tests
 {
-    /// <summary>The template dialog 检查检验模版 and its add dialogs (jobs C1–C7).</summary>
+    /// <summary>The template dialog 检查检验模版 and its add dialogs.</summary>
     public class CustomSheetTests
     {
         private static int NewMenu(string deptCode, string inputCode)

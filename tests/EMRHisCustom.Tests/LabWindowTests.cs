@@ -12,7 +12,7 @@ using Xunit;
 
 namespace EMRHisCustom.Tests
 {
-    /// <summary>The lab/exam request window 检验检查申请 in the start's host form (jobs B1–B7, B11–B13, B16–B18).</summary>
+    /// <summary>The lab/exam request window 检验检查申请 in the start's host form.</summary>
     public class LabWindowTests
     {
         public static Form OpenHost()

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EMRHisCustom.Tests
 {
-    /// <summary>The surgery request window 手术申请单 (jobs A1–A5).</summary>
+    /// <summary>The surgery request window 手术申请单.</summary>
     public class OperationApplyTests
     {
         private static string NewOrder(string patientId, string text, string code)

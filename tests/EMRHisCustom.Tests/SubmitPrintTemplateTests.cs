@@ -12,7 +12,7 @@ using static EMRHisCustom.Tests.LabWindowTests;
 
 namespace EMRHisCustom.Tests
 {
-    /// <summary>Submit, void, print and templates of the lab/exam window (jobs B8, B9, B10, B14, B15).</summary>
+    /// <summary>Submit, void, print and templates of the lab/exam window.</summary>
     public class SubmitPrintTemplateTests
     {
         private static void TickPrint(UCHisCustomLab lab, string gridControl, string column, int rowHandle)
